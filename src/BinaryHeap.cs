@@ -1,0 +1,213 @@
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class BinaryHeap : MonoBehaviour
+{
+    [System.NonSerialized] static Array heapF = new Array();
+ 
+    public virtual void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+            InsertToHeap(Random.Range(0, 99));
+        if (Input.GetMouseButtonDown(1))
+            RemoveFromHeap(0);
+    }
+ 
+    public static void ResetList()
+    {
+        heapF = new Array();
+    }
+ 
+    public static void InsertToHeap(float val)
+    {
+        heapF.Add(val);
+        var pos = (heapF.length - 1);
+        while ((pos > 0))
+        {
+            var parentPos = ((pos - 1) / 2);
+            var f2 = ((float)(heapF[pos]));
+            var f1 = ((float)(heapF[parentPos]));
+            if ((f2 < f1))
+            {
+                heapF[pos] = heapF[parentPos];
+                heapF[parentPos] = val;
+                pos = parentPos;
+                continue;
+            }
+            break;
+        }
+        Debug.Log(heapF);
+    }
+ 
+    public static void RemoveFromHeap(int pos)
+    {
+        heapF[pos] = heapF[(heapF.length - 1)];
+        heapF.RemoveAt((heapF.length - 1));
+        while ((pos < heapF.length))
+        {
+            var smallerPos = ((pos * 2) + 1);
+            var rPos = ((pos * 2) + 2);
+            var swapPos = smallerPos;
+            if ((swapPos < heapF.length))
+            {
+                var thisF = ((float)(heapF[pos]));
+                var minF = ((float)(heapF[smallerPos]));
+                if ((rPos < heapF.length))
+                {
+                    var _f = ((float)(heapF[rPos]));
+                    if ((minF >= _f))
+                    {
+                        minF = _f;
+                        swapPos = rPos;
+                    }
+                }
+                if (((swapPos < heapF.length)
+                            && (thisF >= minF)))
+                {
+                    var temp = ((float)(heapF[pos]));
+                    heapF[pos] = heapF[swapPos];
+                    heapF[swapPos] = temp;
+                    pos = swapPos;
+                    continue;
+                }
+            }
+            break;
+        }
+        Debug.Log(heapF);
+    }
+ 
+    // overloads for nodelist manipulation
+    public static Array InsertToList(Array nodeList, float val)
+    {
+        heapF.Add(val);
+        var pos = (heapF.length - 1);
+        while ((pos > 0))
+        {
+            var parentPos = ((pos - 1) / 2);
+            var f2 = ((float)(heapF[pos]));
+            var f1 = ((float)(heapF[parentPos]));
+            if ((f2 <= f1))
+            {
+                var tempf = ((float)(heapF[pos]));
+                heapF[pos] = heapF[parentPos];
+                heapF[parentPos] = tempf;
+                var n = ((Node)(nodeList[pos]));
+                nodeList[pos] = nodeList[parentPos];
+                nodeList[parentPos] = n;
+                pos = parentPos;
+                continue;
+            }
+            break;
+        }
+ 
+        return nodeList;
+    }
+ 
+    public static Array RemoveFromList(Array nodeList, int pos)
+    {
+        heapF[pos] = heapF[(heapF.length - 1)];
+        heapF.RemoveAt((heapF.length - 1));
+        while ((pos < heapF.length))
+        {
+            var smallerPos = ((pos * 2) + 1);
+            var rPos = ((pos * 2) + 2);
+            var swapPos = smallerPos;
+            if ((swapPos < heapF.length))
+            {
+                var thisF = ((float)(heapF[pos]));
+                var minF = ((float)(heapF[smallerPos]));
+                if ((rPos < heapF.length))
+                {
+                    var _f = ((float)(heapF[rPos]));
+                    if ((minF >= _f))
+                    {
+                        minF = _f;
+                        swapPos = rPos;
+                    }
+                }
+                if (((swapPos < heapF.length)
+                            && (thisF >= minF)))
+                {
+                    var temp = ((float)(heapF[pos]));
+                    heapF[pos] = heapF[swapPos];
+                    heapF[swapPos] = temp;
+                    var n = ((Node)(nodeList[pos]));
+                    nodeList[pos] = nodeList[swapPos];
+                    nodeList[swapPos] = n;
+                    pos = swapPos;
+                    continue;
+                }
+            }
+            break;
+        }
+        return nodeList;
+    }
+ 
+    // overloads for anodelist manipulation
+    public static Array InsertToListA(Array nodeList, float val)
+    {
+        heapF.Add(val);
+        var pos = (heapF.length - 1);
+        while ((pos > 0))
+        {
+            var parentPos = ((pos - 1) / 2);
+            var f2 = ((float)(heapF[pos]));
+            var f1 = ((float)(heapF[parentPos]));
+            if ((f2 <= f1))
+            {
+                var tempf = ((float)(heapF[pos]));
+                heapF[pos] = heapF[parentPos];
+                heapF[parentPos] = tempf;
+                var n = ((ANode)(nodeList[pos]));
+                nodeList[pos] = nodeList[parentPos];
+                nodeList[parentPos] = n;
+                pos = parentPos;
+                continue;
+            }
+            break;
+        }
+        return nodeList;
+    }
+ 
+    public static Array RemoveFromListA(Array nodeList, int pos)
+    {
+        heapF[pos] = heapF[(heapF.length - 1)];
+        heapF.RemoveAt((heapF.length - 1));
+        while ((pos < heapF.length))
+        {
+            var smallerPos = ((pos * 2) + 1);
+            var rPos = ((pos * 2) + 2);
+            var swapPos = smallerPos;
+            if ((swapPos < heapF.length))
+            {
+                var thisF = ((float)(heapF[pos]));
+                var minF = ((float)(heapF[smallerPos]));
+                if ((rPos < heapF.length))
+                {
+                    var _f = ((float)(heapF[rPos]));
+                    if ((minF >= _f))
+                    {
+                        minF = _f;
+                        swapPos = rPos;
+                    }
+                }
+                if (((swapPos < heapF.length)
+                            && (thisF >= minF)))
+                {
+                    var temp = ((float)(heapF[pos]));
+                    heapF[pos] = heapF[swapPos];
+                    heapF[swapPos] = temp;
+                    var n = ((ANode)(nodeList[pos]));
+                    nodeList[pos] = nodeList[swapPos];
+                    nodeList[swapPos] = n;
+                    pos = swapPos;
+                    continue;
+                }
+            }
+            break;
+        }
+        return nodeList;
+    }
+ 
+}

@@ -1,0 +1,14 @@
+using System;
+
+/// <summary>
+/// Stored as integers. TriangleDepthNormals is 0, so it is the default.
+/// </summary>
+[System.Serializable]
+public enum EdgeDetectMode
+{
+	TriangleDepthNormals = 0,
+	RobertsCrossDepthNormals = 1,
+	SobelDepth = 2,
+	SobelDepthThin = 3,
+	TriangleLuminance = 4,
+}

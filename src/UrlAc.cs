@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UrlAc : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    { }
+    void Update()
+    { }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class btnn : MonoBehaviour {
+	
+	
+	void Start(){}
+
+	void Update () {}
+
+	void OnMouseDown () 
+	{
+	Debug.Log("fdbdfgjh");
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class takip : MonoBehaviour
+{
+	public Transform target;
+	public float distance = 10.0f;
+	public float height = 5.0f;
+	public float heightDamping = 2.0f;
+	public float rotationDamping = 3.0f;
+	
+	public virtual void Update ()
+	{
+		// Unity's bool conversion is false for an unassigned or destroyed target, so the camera
+		// keeps its orientation until one is set.
+		if (!(bool)target)
+		{
+			return;
+		}
+		var wantedRotationAngle = target.eulerAngles.y;
+		var wantedHeight = target.position.y + height;
+		var currentRotationAngle = transform.eulerAngles.y;
+		var currentHeight = transform.position.y;
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
+		transform.LookAt(target);
+	}
+}
