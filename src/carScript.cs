@@ -35,6 +35,7 @@ public class carScript : MonoBehaviour {
 	void Update () {
 		// This is the mean front wheel rpm times the gear ratio, so 500 rpm in ratio 4 gives 2000.
 		EngineRPM = (FrontRightWheel.rpm+FrontLeftWheel.rpm)/2 * GearRatio[CurrentGear];
+		ShiftGears();
 		// Pitch is 1 at rest and 1.5 at 1500 of 3000 rpm, and it is capped at 2.
 		audio.pitch = Mathf.Abs(EngineRPM / MaxEngineRPM) + 1.0f;
 		

@@ -39,8 +39,12 @@ namespace UnityEngine
 		{
 			Rect r = Place(position);
 			Player.drawn.Add("button \"" + text + "\" " + (style == null ? "" : style.name) + " " + r);
-			Player.buttons.Add(new KeyValuePair<string, GUIStyle>(text, style));
 			return Input.GetMouseButtonDown(0) && r.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
+		}
+
+		public static void Box(Rect position, string text, GUIStyle style)
+		{
+			Player.drawn.Add("box \"" + text + "\" " + (style == null ? "" : style.name) + " " + Place(position));
 		}
 
 		public static void DrawTexture(Rect position, Texture image)

@@ -23,11 +23,8 @@ namespace UnityEngine
 		/// <summary>Set by Application.Quit.</summary>
 		public static bool quit;
 
-		/// <summary>What the last frame drew, one line an item: buttons, textures, GUITexts and GUITextures.</summary>
+		/// <summary>What the last frame drew, one line an item: buttons, boxes, textures, GUITexts and GUITextures, rects in GUI coordinates (y down).</summary>
 		public static readonly List<string> drawn = new List<string>();
-
-		/// <summary>Which button styles the last frame drew, by text.</summary>
-		public static readonly List<KeyValuePair<string, GUIStyle>> buttons = new List<KeyValuePair<string, GUIStyle>>();
 
 		public static IEnumerable<GameObject> sceneObjects { get { return objects; } }
 
@@ -102,7 +99,6 @@ namespace UnityEngine
 			RunRoutines();
 			foreach (Behaviour b in Running()) if (b.running) b.Call("LateUpdate");
 			drawn.Clear();
-			buttons.Clear();
 			foreach (Behaviour b in Running())
 				if (b.running && b.Method("OnGUI") != null)
 				{
@@ -114,7 +110,7 @@ namespace UnityEngine
 				GUIText t = b as GUIText;
 				if (t != null) drawn.Add("guitext " + t.name + " \"" + t.text + "\"");
 				GUITexture g = b as GUITexture;
-				if (g != null) drawn.Add("guitexture " + g.name + " " + g.pixelInset);
+				if (g != null) drawn.Add("guitexture " + g.name + " " + new Rect(g.pixelInset.x, Screen.height - g.pixelInset.yMax, g.pixelInset.width, g.pixelInset.height));
 			}
 			Time.time += Time.deltaTime;
 			frameCount++;
