@@ -172,6 +172,7 @@ public class GameJobs
 		Input.Release(3);
 		Vector2 swap = Drawn("guitexture CameraSwap").center;
 		Tap(swap.x, swap.y);
+		Player.Frame();
 		Assert.False(Find("FrontCamera").GetComponent<Camera>().enabled);
 		Assert.True(Find("RearCamera").GetComponent<Camera>().enabled);
 	}
