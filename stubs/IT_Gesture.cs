@@ -21,9 +21,6 @@ public class IT_Gesture : MonoBehaviour
 	public static event DraggingHandler onDraggingE;
 	public static event MFDraggingHandler onMFDraggingE;
 
-	// Taps less than this many seconds apart count as one multi-tap.
-	public float multiTapInterval;
-
 	private bool touching;
 
 	private bool moved;
@@ -34,16 +31,6 @@ public class IT_Gesture : MonoBehaviour
 	private int dragFingers;
 
 	private Vector3 lastMousePos;
-
-	private int tapCount;
-
-	private float lastTapTime;
-
-	public IT_Gesture()
-	{
-		multiTapInterval = 0.4f;
-		lastTapTime = -100f;
-	}
 
 	public virtual void Update()
 	{
@@ -152,10 +139,8 @@ public class IT_Gesture : MonoBehaviour
 
 	private void Tapped(Vector2 pos)
 	{
-		tapCount = Time.time - lastTapTime < multiTapInterval ? tapCount + 1 : 1;
-		lastTapTime = Time.time;
 		if (onMultiTapE != null)
-			onMultiTapE(new Tap(pos, tapCount));
+			onMultiTapE(new Tap(pos));
 	}
 }
 
@@ -201,12 +186,8 @@ public class Tap
 {
 	public Vector2 pos;
 
-	// Taps in a row, each within multiTapInterval of the one before.
-	public int count;
-
-	public Tap(Vector2 pos, int count)
+	public Tap(Vector2 pos)
 	{
 		this.pos = pos;
-		this.count = count;
 	}
 }
