@@ -597,14 +597,14 @@ public class PathFinderJS : MonoBehaviour
 		return result;
 	}
 
-	public static void GetPath(Vector3 startPoint, Vector3 endPoint, ICallable callBack)
+	public static void GetPath(Vector3 startPoint, Vector3 endPoint, System.Action<Array> callBack)
 	{
 		Array path = new Array();
 		if (CheckIfStraightPathExist(startPoint, endPoint))
 		{
 			path = new Array();
 			path.Add(endPoint);
-			callBack.Call(new object[] { path });
+			callBack(path);
 		}
 		else if (NodeGeneratorJS.GetGraphType() == _GraphType.Line)
 		{
@@ -619,7 +619,7 @@ public class PathFinderJS : MonoBehaviour
 				else
 				{
 					path = new Array();
-					callBack.Call(new object[] { path });
+					callBack(path);
 					return;
 				}
 			}
@@ -645,7 +645,7 @@ public class PathFinderJS : MonoBehaviour
 				else
 				{
 					path = new Array();
-					callBack.Call(new object[] { path });
+					callBack(path);
 					return;
 				}
 			}
@@ -671,7 +671,7 @@ public class PathFinderJS : MonoBehaviour
 				else
 				{
 					path = new Array();
-					callBack.Call(new object[] { path });
+					callBack(path);
 					return;
 				}
 			}
@@ -686,17 +686,17 @@ public class PathFinderJS : MonoBehaviour
 		}
 	}
 
-	public virtual void GetPathQueue(Node startNode, Node endNode, Vector3 startPoint, Vector3 endPoint, ICallable callBack)
+	public virtual void GetPathQueue(Node startNode, Node endNode, Vector3 startPoint, Vector3 endPoint, System.Action<Array> callBack)
 	{
 		StartCoroutine(Search(startNode, endNode, startPoint, endPoint, callBack));
 	}
 
-	public virtual void GetPathQueue(ANode startANode, ANode endANode, Vector3 startPos, Vector3 endPoint, ICallable callBack)
+	public virtual void GetPathQueue(ANode startANode, ANode endANode, Vector3 startPos, Vector3 endPoint, System.Action<Array> callBack)
 	{
 		StartCoroutine(SearchA(startANode, endANode, startPos, endPoint, callBack));
 	}
 
-	public virtual IEnumerator SearchA(ANode startANode, ANode endANode, Vector3 startPos, Vector3 endPos, ICallable callBack)
+	public virtual IEnumerator SearchA(ANode startANode, ANode endANode, Vector3 startPos, Vector3 endPos, System.Action<Array> callBack)
 	{
 		float timeStart = Time.realtimeSinceStartup;
 		float timeUsed = 0f;
@@ -797,7 +797,7 @@ public class PathFinderJS : MonoBehaviour
 		}
 		path = InvertArray(path);
 		path = PathSmoothing.SmoothPath(path, pathSmoothing);
-		callBack.Call(new object[] { path });
+		callBack(path);
 		ResetA(nodeGraphMacro);
 		searching = false;
 		if (showDebugMessage)
@@ -815,7 +815,7 @@ public class PathFinderJS : MonoBehaviour
 		thisFrameSearchedTime = Time.realtimeSinceStartup - thisFrameStartTime;
 	}
 
-	public virtual IEnumerator Search(Node start, Node end, Vector3 startPos, Vector3 endPos, ICallable callBack)
+	public virtual IEnumerator Search(Node start, Node end, Vector3 startPos, Vector3 endPos, System.Action<Array> callBack)
 	{
 		float timeStart = Time.realtimeSinceStartup;
 		float timeUsed = 0f;
@@ -895,7 +895,7 @@ public class PathFinderJS : MonoBehaviour
 		path = InvertArray(path);
 		path.Add(endPos);
 		path = PathSmoothing.SmoothPath(path, pathSmoothing);
-		callBack.Call(new object[] { path });
+		callBack(path);
 		Reset();
 		searching = false;
 		if (showDebugMessage)

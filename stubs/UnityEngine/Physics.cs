@@ -206,7 +206,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Sweeps a sphere along the ray. The distance from the moving centre to a box is convex along
 		/// the ray, so its lowest point is found by ternary search and the first contact by bisection
-		/// before it. Boxes the sphere overlaps at the start are passed over.
+		/// before it. Boxes the sphere overlaps or touches at the start are passed over.
 		/// </summary>
 		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance)
 		{
@@ -214,7 +214,7 @@ namespace UnityEngine
 			direction = direction.normalized;
 			foreach (BoxCollider box in Boxes(DefaultRaycastLayers))
 			{
-				if (box.Distance(origin) < radius) continue;
+				if (box.Distance(origin) < radius + 1e-3f) continue;
 				float lo = 0, hi = maxDistance;
 				for (int i = 0; i < 60; i++)
 				{
