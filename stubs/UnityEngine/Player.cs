@@ -202,7 +202,6 @@ namespace UnityEngine
 		public static float deltaTime = 1f / 60;
 		public static float time { get; internal set; }
 		public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
-		public static int frameCount { get { return Player.frameCount; } }
 	}
 
 	public static class Screen
