@@ -110,7 +110,6 @@ namespace UnityEngine
 	public struct WheelHit
 	{
 		public Vector3 point;
-		public Collider collider;
 		public float sidewaysSlip;
 	}
 
@@ -133,7 +132,6 @@ namespace UnityEngine
 			RaycastHit ground;
 			if (!Physics.Raycast(transform.TransformPoint(center), -transform.up, out ground, suspensionDistance + radius)) return false;
 			hit.point = ground.point;
-			hit.collider = ground.collider;
 			hit.sidewaysSlip = Vector3.Dot(velocity, heading * Vector3.right);
 			return true;
 		}
@@ -150,8 +148,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public GameObject gameObject;
-		public Collider collider;
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public struct RaycastHit
@@ -159,7 +155,6 @@ namespace UnityEngine
 		public Vector3 point;
 		public float distance;
 		public Collider collider;
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
 	public static class Physics
@@ -260,7 +255,7 @@ namespace UnityEngine
 				foreach (Collider other in now.Except(body.touching).ToArray())
 				{
 					if (((BoxCollider)other).top > g.transform.position.y) body.velocity = Vector3.zero;
-					g.SendMessage("OnCollisionEnter", new Collision { gameObject = other.gameObject, collider = other });
+					g.SendMessage("OnCollisionEnter", new Collision { gameObject = other.gameObject });
 				}
 				body.touching.Clear();
 				body.touching.UnionWith(now);
