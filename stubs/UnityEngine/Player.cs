@@ -77,7 +77,7 @@ namespace UnityEngine
 
 		public static void Frames(int n) { for (int i = 0; i < n && !quit; i++) Frame(); }
 
-		/// <summary>One frame: input, mouse messages, physics, Start and Update, coroutines, OnGUI; then a pending level load.</summary>
+		/// <summary>One frame: input, mouse messages, physics, Start and Update, coroutines, OnGUI and the GUI elements; then a pending level load.</summary>
 		public static void Frame()
 		{
 			Input.BeginFrame();
@@ -97,15 +97,15 @@ namespace UnityEngine
 				}
 			foreach (Behaviour b in scripts) if (b.running) b.Call("Update");
 			RunRoutines();
-			foreach (Behaviour b in Running()) if (b.running) b.Call("LateUpdate");
 			drawn.Clear();
-			foreach (Behaviour b in Running())
+			scripts = Running();
+			foreach (Behaviour b in scripts)
 				if (b.running && b.Method("OnGUI") != null)
 				{
 					GUI.Reset();
 					b.Call("OnGUI");
 				}
-			foreach (Behaviour b in Running())
+			foreach (Behaviour b in scripts.Where(b => b.running))
 			{
 				GUIText t = b as GUIText;
 				if (t != null) drawn.Add("guitext " + t.name + " \"" + t.text + "\"");
