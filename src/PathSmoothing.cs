@@ -39,9 +39,15 @@ public class PathSmoothing
             smoothed.Add(path[0]);
 
             // Each inner point moves to the mean of itself and its two neighbours as they were
-            // before this pass.
+            // before this pass, but only where the moved point still has a straight path from the
+            // point before it, as already smoothed, and to the point after it; else it stays. So
+            // every leg stays walkable however often a path is smoothed.
             for (var i = 1; i < path.Count - 1; i++)
-                smoothed.Add(((Vector3)path[i - 1] + (Vector3)path[i] + (Vector3)path[i + 1]) / 3);
+            {
+                var mean = ((Vector3)path[i - 1] + (Vector3)path[i] + (Vector3)path[i + 1]) / 3;
+                var clear = PathFinderJS.CheckIfStraightPathExist((Vector3)smoothed[i - 1], mean) && PathFinderJS.CheckIfStraightPathExist(mean, (Vector3)path[i + 1]);
+                smoothed.Add(clear ? mean : path[i]);
+            }
 
             smoothed.Add(path[path.Count - 1]);
             path = smoothed;

@@ -155,14 +155,13 @@ public class Pathfinding
             g.waypoint = Waypoints(West, new Vector3(5, 1, 18), new Vector3(15, 1, 18), East)[0].parent;
             Wall();
         });
-        PathFinderJS.pathFinder.pathSmoothing = _PathSmoothing.LOS;
         var path = Points(Ask(new Vector3(4, 1, 10), new Vector3(16, 1, 9)));
         Assert.True(path.Length > 2);
         Assert.Equal(new Vector3(4, 1, 10), path[0]);
         Assert.Equal(new Vector3(16, 1, 9), path.Last());
         for (int i = 1; i < path.Length; i++)
         {
-            Assert.False(Physics.Linecast(path[i - 1], path[i], 1 << Obstacle), path[i - 1] + " to " + path[i] + " crosses the wall");
+            Assert.True(PathFinderJS.CheckIfStraightPathExist(path[i - 1], path[i]), path[i - 1] + " to " + path[i] + " crosses the wall");
             if (type == _GraphType.Grid) Assert.True(PathFinderJS.IsWithinWalkableArea(path[i]), path[i] + " walkable");
             if (type == _GraphType.AGrid) Assert.True(PathFinderJS.IsWithinWalkableAreaA(path[i]), path[i] + " walkable");
         }
@@ -347,16 +346,19 @@ public class Pathfinding
         }
     }
 
-    /// <summary>Smoothing a path bent round the wall's top end, with points on its straight runs.</summary>
+    /// <summary>
+    /// Smoothing a path bent round the wall's top end, with points on its straight runs: the corner
+    /// beside the wall stays where it is, the free corner at (13, 18) is rounded.
+    /// </summary>
     [Theory]
-    [InlineData(_PathSmoothing.None, "(7.0, 1.0, 10.0),(7.0, 1.0, 14.0),(7.0, 1.0, 18.0),(10.0, 1.0, 18.0),(13.0, 1.0, 18.0),(13.0, 1.0, 10.0)")]
-    [InlineData(_PathSmoothing.LOS, "(7.0, 1.0, 10.0),(7.0, 1.0, 18.0),(13.0, 1.0, 18.0),(13.0, 1.0, 10.0)")]
-    [InlineData(_PathSmoothing.Mean, "(7.0, 1.0, 10.0),(7.0, 1.0, 14.0),(8.0, 1.0, 16.7),(10.0, 1.0, 18.0),(12.0, 1.0, 15.3),(13.0, 1.0, 10.0)")]
-    [InlineData(_PathSmoothing.MeanLOS, "(7.0, 1.0, 10.0),(9.0, 1.0, 15.3),(11.0, 1.0, 15.3),(13.0, 1.0, 10.0)")]
+    [InlineData(_PathSmoothing.None, "(7.0, 1.0, 10.0),(7.0, 1.0, 14.0),(7.0, 1.0, 18.0),(10.0, 1.0, 18.0),(13.0, 1.0, 18.0),(16.0, 1.0, 14.0)")]
+    [InlineData(_PathSmoothing.LOS, "(7.0, 1.0, 10.0),(7.0, 1.0, 18.0),(13.0, 1.0, 18.0),(16.0, 1.0, 14.0)")]
+    [InlineData(_PathSmoothing.Mean, "(7.0, 1.0, 10.0),(7.0, 1.0, 14.0),(7.0, 1.0, 18.0),(10.0, 1.0, 18.0),(13.0, 1.0, 16.7),(16.0, 1.0, 14.0)")]
+    [InlineData(_PathSmoothing.MeanLOS, "(7.0, 1.0, 10.0),(7.0, 1.0, 18.0),(12.0, 1.0, 16.7),(16.0, 1.0, 14.0)")]
     public void PathSmoothing_Modes(_PathSmoothing mode, string expected)
     {
         Build(_GraphType.Grid, g => Wall());
-        var path = new Array(new object[] { new Vector3(7, 1, 10), new Vector3(7, 1, 14), new Vector3(7, 1, 18), new Vector3(10, 1, 18), new Vector3(13, 1, 18), new Vector3(13, 1, 10) });
+        var path = new Array(new object[] { new Vector3(7, 1, 10), new Vector3(7, 1, 14), new Vector3(7, 1, 18), new Vector3(10, 1, 18), new Vector3(13, 1, 18), new Vector3(16, 1, 14) });
         Assert.Equal(expected, PathSmoothing.SmoothPath(path, mode).ToString());
     }
 
