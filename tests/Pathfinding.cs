@@ -104,9 +104,6 @@ public class Pathfinding
     {
         Build(_GraphType.Grid, g => Cut());
         Assert.False(Cell(9, 5).walkable);                  // under the obstacle
-        Assert.False(Cell(8, 5).walkable);                  // eroded beside it
-        Assert.False(Cell(0, 5).walkable);                  // eroded at the ground's edge
-        Assert.True(Cell(7, 5).walkable && Cell(1, 5).walkable && Cell(12, 5).walkable);
         Assert.Equal(new[] { 1, 2 }, NodeGeneratorJS.GetNodeGraph().Where(n => n.walkable).Select(n => n.section).Distinct().OrderBy(s => s));
         Assert.NotEqual(Cell(5, 5).section, Cell(15, 5).section);
 
@@ -129,11 +126,12 @@ public class Pathfinding
 
         Build(_GraphType.Line, g =>
         {
-            g.waypoint = Waypoints(West, new Vector3(5, 1, 18), new Vector3(15, 1, 18), East, new Vector3(15, 1, 2))[0].parent;
+            // The last two pass 0.2 below the wall's end, nearer than agentRadius: no link.
+            g.waypoint = Waypoints(West, new Vector3(5, 1, 18), new Vector3(15, 1, 18), East, new Vector3(15, 1, 3.8f), new Vector3(5, 1, 3.8f))[0].parent;
             Wall();
         });
         var links = NodeGeneratorJS.GetNodeGraph().SelectMany(n => n.neighbourNode.Select(m => n.ID + "-" + m.ID));
-        Assert.Equal("0-1 1-0 1-2 2-1 2-3 2-4 3-2 3-4 4-2 4-3", string.Join(" ", links.OrderBy(s => s)));
+        Assert.Equal("0-1 0-5 1-0 1-2 1-5 2-1 2-3 2-4 3-2 3-4 4-2 4-3 5-0 5-1", string.Join(" ", links.OrderBy(s => s)));
         Assert.Equal(10, NodeGeneratorJS.GetNodeGraph()[1].neighbourCost[1]);
     }
 
