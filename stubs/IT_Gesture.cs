@@ -90,7 +90,7 @@ public class IT_Gesture : MonoBehaviour
 		{
 			touching = false;
 			if (!moved && maxFingers == 1)
-				Tapped(Input.touches[0].position);
+				Tapped();
 		}
 	}
 
@@ -111,7 +111,7 @@ public class IT_Gesture : MonoBehaviour
 			}
 			else if (Input.GetMouseButtonUp(i) && !moved)
 			{
-				Tapped(Input.mousePosition);
+				Tapped();
 			}
 		}
 	}
@@ -137,10 +137,10 @@ public class IT_Gesture : MonoBehaviour
 		}
 	}
 
-	private void Tapped(Vector2 pos)
+	private void Tapped()
 	{
 		if (onMultiTapE != null)
-			onMultiTapE(new Tap(pos));
+			onMultiTapE(new Tap());
 	}
 }
 
@@ -184,10 +184,4 @@ public class PinchInfo
 [Serializable]
 public class Tap
 {
-	public Vector2 pos;
-
-	public Tap(Vector2 pos)
-	{
-		this.pos = pos;
-	}
 }

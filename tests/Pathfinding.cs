@@ -18,9 +18,8 @@ public class Pathfinding
     static GameObject Box(string name, int layer, Vector3 center, Vector3 size)
     {
         var go = new GameObject(name) { layer = layer };
-        var box = go.AddComponent<BoxCollider>();
-        box.center = center;
-        box.size = size;
+        go.transform.position = center;
+        go.AddComponent<BoxCollider>().size = size;
         return go;
     }
 
@@ -68,8 +67,8 @@ public class Pathfinding
             gen.graphType = type;
             gen.area = new Area(0, 0, 20, 20);
             gen.agentRadius = 0.4f;
-            gen.walkableLayer = 1 << Ground;
-            gen.obstacleLayer = 1 << Obstacle;
+            gen.walkableLayer.value = 1 << Ground;
+            gen.obstacleLayer.value = 1 << Obstacle;
             setup(gen);
         });
         Player.Start("pathfinding");
@@ -246,7 +245,7 @@ public class Pathfinding
         Until(() => npc.path.Count > 0, 60, "patrol path");
         Assert.Equal(wp, Points(npc.path).Last());
         Until(() => Close(npc.gameObject, wp, 0.02f), 900, "back on patrol");
-        UnityEngine.Object.Destroy(blind);
+        UnityEngine.Object.DestroyImmediate(blind);
         target.transform.position = new Vector3(5, 1, 5);
         Until(() => Close(npc.gameObject, target.transform.position, 0.01f), 240, "chase again");
         target.transform.position = new Vector3(15, 1, 5);  // out of range

@@ -84,7 +84,6 @@ namespace UnityEngine
 
 	public class GUITexture : GUIElement
 	{
-		public Texture texture;
 		/// <summary>Where it sits on the screen, in pixels with y up.</summary>
 		public Rect pixelInset;
 		public bool HitTest(Vector3 screenPosition) { return pixelInset.Contains(screenPosition); }

@@ -9,8 +9,6 @@ namespace UnityEngine
 {
 	public class Collider : Component
 	{
-		public bool enabled = true;
-
 		/// <summary>The Rigidbody on this object or the nearest one above it.</summary>
 		public Rigidbody attachedRigidbody
 		{
@@ -28,10 +26,9 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);
 
-		internal Vector3 worldCenter { get { return transform.TransformPoint(center); } }
+		internal Vector3 worldCenter { get { return transform.position; } }
 
 		/// <summary>A point in the box's own axes, measured from its centre.</summary>
 		internal Vector3 Local(Vector3 p) { return transform.InverseTransformDirection(p - worldCenter); }
@@ -168,7 +165,7 @@ namespace UnityEngine
 					foreach (Component c in g.components)
 					{
 						BoxCollider box = c as BoxCollider;
-						if (box != null && box.enabled) yield return box;
+						if (box != null) yield return box;
 					}
 		}
 
@@ -251,7 +248,7 @@ namespace UnityEngine
 				BoxCollider[] own = g.transform.GetComponentsBelow<BoxCollider>();
 				HashSet<Collider> now = new HashSet<Collider>();
 				foreach (BoxCollider other in Boxes(~0))
-					if (other.attachedRigidbody != body && own.Any(b => b.enabled && b.Touches(other))) now.Add(other);
+					if (other.attachedRigidbody != body && own.Any(b => b.Touches(other))) now.Add(other);
 				foreach (Collider other in now.Except(body.touching).ToArray())
 				{
 					if (((BoxCollider)other).top > g.transform.position.y) body.velocity = Vector3.zero;

@@ -59,7 +59,7 @@ namespace UnityEngine
 		static void Clear()
 		{
 			foreach (GameObject g in objects.ToArray())
-				if (g.transform.parent == null && (g.hideFlags & HideFlags.DontSave) == 0) Object.DestroyImmediate(g);
+				if (g.transform.parent == null && g.hideFlags != HideFlags.HideAndDontSave) Object.DestroyImmediate(g);
 		}
 
 		/// <summary>Keeps a scene's object and all below it out of the scene, as a prefab that Instantiate copies.</summary>
@@ -139,17 +139,16 @@ namespace UnityEngine
 		{
 			public MonoBehaviour owner;
 			public IEnumerator body;
-			public Coroutine handle;
 			public int readyFrame;
 			public float readyTime;
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body)
 		{
-			Routine r = new Routine { owner = owner, body = body, handle = new Coroutine() };
+			Routine r = new Routine { owner = owner, body = body };
 			routines.Add(r);
 			Step(r);
-			return r.handle;
+			return new Coroutine();
 		}
 
 		/// <summary>Runs a routine to its next yield and notes when it may go on.</summary>
@@ -157,15 +156,12 @@ namespace UnityEngine
 		{
 			if (!r.body.MoveNext())
 			{
-				r.handle.done = true;
 				routines.Remove(r);
 				return;
 			}
 			r.readyFrame = frameCount + 1;
 			WaitForSeconds wait = r.body.Current as WaitForSeconds;
 			if (wait != null) r.readyTime = Time.time + wait.seconds;
-			IEnumerator nested = r.body.Current as IEnumerator;
-			r.handle.waitFor = nested != null ? StartCoroutine(r.owner, nested) : r.body.Current as Coroutine;
 		}
 
 		static void RunRoutines()
@@ -173,14 +169,14 @@ namespace UnityEngine
 			foreach (Routine r in routines.ToArray())
 			{
 				if (!r.owner || !r.owner.gameObject.activeInHierarchy) { routines.Remove(r); continue; }
-				if (r.readyFrame > frameCount || r.readyTime > Time.time || (r.handle.waitFor != null && !r.handle.waitFor.done)) continue;
+				if (r.readyFrame > frameCount || r.readyTime > Time.time) continue;
 				Step(r);
 			}
 		}
 	}
 
 	public class YieldInstruction { }
-	public sealed class Coroutine : YieldInstruction { internal bool done; internal Coroutine waitFor; }
+	public sealed class Coroutine : YieldInstruction { }
 	public sealed class WaitForSeconds : YieldInstruction
 	{
 		internal float seconds;
@@ -282,19 +278,16 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
 	}
 
-	/// <summary>Gizmos draw nothing: each call is kept, one line each, for the host to read.</summary>
+	/// <summary>Gizmos draw nothing, and the player never calls OnDrawGizmos: only the members the scripts call.</summary>
 	public static class Gizmos
 	{
 		public static Color color = Color.white;
-		public static readonly List<string> drawn = new List<string>();
-		public static void DrawLine(Vector3 from, Vector3 to) { drawn.Add("line " + from + " " + to + " " + color); }
-		public static void DrawWireCube(Vector3 center, Vector3 size) { drawn.Add("cube " + center + " " + size + " " + color); }
-		public static void DrawWireSphere(Vector3 center, float radius) { drawn.Add("sphere " + center + " " + radius + " " + color); }
+		public static void DrawLine(Vector3 from, Vector3 to) { }
+		public static void DrawWireCube(Vector3 center, Vector3 size) { }
+		public static void DrawWireSphere(Vector3 center, float radius) { }
 	}
 
 	/// <summary>Saved ints, kept in a file that the host names, so that they outlive a run.</summary>
@@ -306,7 +299,6 @@ namespace UnityEngine
 		/// <summary>The file the prefs are loaded from and saved to; null keeps them in memory only.</summary>
 		public static string file
 		{
-			get { return path; }
 			set
 			{
 				path = value;
