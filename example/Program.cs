@@ -1,4 +1,4 @@
-// The example host: it starts main_menu and plays the game from typed commands, one a line (see README.md).
+// The example host: it starts the scene its argument names (main_menu by default) and plays it from typed commands, one a line (see README.md).
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -14,28 +14,33 @@ public static class Program
 		Input.Hold(id, Input.mousePosition.x, Input.mousePosition.y);
 	}
 
+	static readonly Type[] agents = { typeof(Patrol), typeof(PatrolChase), typeof(ChaseMouse), typeof(ChaseTransform), typeof(RTSUnit) };
+
 	static void Show()
 	{
 		Console.WriteLine("scene " + Application.loadedLevelName);
 		foreach (string line in Player.drawn) Console.WriteLine("  " + line);
+		if (Camera.main) Console.WriteLine("  camera " + Camera.main.name + " at " + Camera.main.transform.position);
 		foreach (GameObject g in Player.sceneObjects)
 			if (g.activeInHierarchy && (g.name.EndsWith("Panel") || g.name.StartsWith("Star") || g.name == "RatePrompt")) Console.WriteLine("  shown " + g.name);
 			else if (g.activeInHierarchy && g.name.StartsWith("Finish_")) Console.WriteLine("  zone " + g.name + " at " + g.transform.position);
+			else if (Array.Exists(agents, t => g.GetComponent(t))) Console.WriteLine("  agent " + g.name + " at " + g.transform.position);
 		GameObject car = GameObject.Find("Car");
 		if (car == null) return;
 		Console.WriteLine("  car at " + car.transform.position + " heading " + car.transform.eulerAngles.y.ToString("F0") + " speed " + car.rigidbody.velocity.magnitude.ToString("F1"));
 		carScript drive = car.GetComponent<carScript>();
+		Console.WriteLine("  gear " + drive.CurrentGear + " rpm " + drive.EngineRPM.ToString("F0") + " pitch " + car.audio.pitch.ToString("F2"));
 		foreach (WheelCollider w in new[] { drive.FrontLeftWheel, drive.FrontRightWheel })
 			Console.WriteLine("  wheel " + w.name + " steer " + w.steerAngle.ToString("F1") + " torque " + w.motorTorque.ToString("F1") + " brake " + w.brakeTorque.ToString("F1"));
 	}
 
-	public static void Main()
+	public static void Main(string[] args)
 	{
 		Scenes.Register();
 		PlayerPrefs.file = "game.prefs";
-		Player.Start("main_menu");
+		Player.Start(args.Length > 0 ? args[0] : "main_menu");
 		Player.Frame();
-		Console.WriteLine("scene main_menu (" + Screen.width + "x" + Screen.height + "); type show, tap x y, hold id x y, release id, key NAME, scroll v, frames n, car x z [speed], prefs, quit");
+		Console.WriteLine("scene " + Application.loadedLevelName + " (" + Screen.width + "x" + Screen.height + "); type show, tap x y [button], hold id x y [id x y], release id, key NAME, scroll v, frames n, car x z [speed], prefs, quit");
 		string input;
 		while (!Player.quit && (input = Console.ReadLine()) != null)
 		{
@@ -45,13 +50,14 @@ public static class Program
 			switch (words[0])
 			{
 				case "tap":
+					int button = words.Length > 3 ? int.Parse(words[3]) : 0;
 					Finger(-1, words, 1);
-					Input.Press(0);
+					Input.Press(button);
 					Player.Frame();
 					Input.Release(-1);
-					Input.Lift(0);
+					Input.Lift(button);
 					break;
-				case "hold": Finger(int.Parse(words[1]), words, 2); break;
+				case "hold": for (int i = 1; i + 2 < words.Length; i += 3) Finger(int.Parse(words[i]), words, i + 1); break;
 				case "release": Input.Release(int.Parse(words[1])); break;
 				case "key": Input.Type((KeyCode)Enum.Parse(typeof(KeyCode), words[1])); break;
 				case "scroll": Input.Scroll(Number(words, 1)); break;

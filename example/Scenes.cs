@@ -1,4 +1,4 @@
-// The scenes that the game's code loads, built as the Inspector would set them up. The art is left
+// The scenes that the game's code loads, and one for each kit, built as the Inspector would set them up. The art is left
 // out: panels, stars and level prefabs are blank objects, and only what the scripts touch is placed.
 using System;
 using UnityEngine;
@@ -14,6 +14,8 @@ public static class Scenes
 		Player.Register("level_select", () => new GameObject("LevelSelect", typeof(level_select), typeof(CSharp1), typeof(backPress)));
 		Player.Register("Loading", () => new GameObject("Loading", typeof(Loading)));
 		Player.Register("level_1", Level);
+		Player.Register("pathfinding", Pathfinding);
+		Player.Register("camera", CameraScene);
 	}
 
 	static GameObject Box(string name, Vector3 position, Vector3 size)
@@ -41,6 +43,69 @@ public static class Scenes
 		wheel.suspensionDistance = 0.2f;
 		new GameObject("Wheel " + name, typeof(wheelAlignment)).GetComponent<wheelAlignment>().CorrespondingCollider = wheel;
 		return wheel;
+	}
+
+	static T Agent<T>(float x, float z) where T : Component
+	{
+		GameObject go = new GameObject(typeof(T).Name);
+		go.transform.position = new Vector3(x, 1, z);
+		return go.AddComponent<T>();
+	}
+
+	static Transform[] Waypoints(params Vector3[] points)
+	{
+		Transform[] waypoints = new Transform[points.Length];
+		for (int i = 0; i < points.Length; i++)
+		{
+			waypoints[i] = new GameObject("Waypoint").transform;
+			waypoints[i].position = points[i];
+		}
+		return waypoints;
+	}
+
+	/// <summary>
+	/// The pathfinding kit: a 20 x 20 ground (layer 8, top at y 0) with a wall from z 4 to 16 across x 9 to 11
+	/// (layer 9), the graph 1 above the ground, and a camera straight above: the ground point (x, z) is at
+	/// GUI point (280 + 36x, 720 - 36z).
+	/// </summary>
+	static void Pathfinding()
+	{
+		Box("Ground", new Vector3(10, -0.5f, 10), new Vector3(20, 1, 20)).layer = 8;
+		Box("Wall", new Vector3(10, 1, 10), new Vector3(2, 2, 12)).layer = 9;
+		GameObject graph = new GameObject("Graph");
+		NodeGeneratorJS nodes = graph.AddComponent<NodeGeneratorJS>();
+		graph.AddComponent<PathFinderJS>().pathSmoothing = _PathSmoothing.LOS;
+		nodes.graphType = _GraphType.Grid;
+		nodes.area = new Area(0, 0, 20, 20);
+		nodes.agentRadius = 0.4f;
+		nodes.walkableLayer = 1 << 8;
+		nodes.obstacleLayer = 1 << 9;
+		GameObject camera = new GameObject("Camera", typeof(Camera));
+		camera.transform.position = new Vector3(10, 17.3205f, 10);
+		camera.transform.rotation = Quaternion.Euler(90, 0, 0);
+
+		Agent<Patrol>(5, 10).waypoints = Waypoints(new Vector3(5, 1, 5), new Vector3(15, 1, 5), new Vector3(15, 1, 15));
+		PatrolChase chase = Agent<PatrolChase>(5, 15);
+		chase.waypoints = Waypoints(new Vector3(15, 1, 15), new Vector3(5, 1, 15));
+		chase.target = new GameObject("PatrolChaseTarget").transform;
+		chase.target.position = new Vector3(18, 1, 18);
+		Agent<ChaseMouse>(5, 8).agentHeight = 2;
+		ChaseTransform follow = Agent<ChaseTransform>(5, 3);
+		follow.target = new GameObject("ChaseTransformTarget").transform;
+		follow.target.position = new Vector3(15, 1, 12);
+		Agent<RTSUnit>(5, 12).agentHeight = 2;
+		new GameObject("Heap", typeof(BinaryHeap));
+	}
+
+	/// <summary>The touch-camera kit: a pivot at the origin, its camera 10 behind it with RTSCam, and btnn's box at the pivot.</summary>
+	static void CameraScene()
+	{
+		new GameObject("Gestures", typeof(IT_Gesture), typeof(Listener), typeof(ShowFps));
+		GameObject camera = new GameObject("Camera", typeof(Camera));
+		camera.transform.parent = new GameObject("Pivot").transform;
+		camera.transform.localPosition = new Vector3(0, 0, -10);
+		camera.AddComponent<RTSCam>();
+		Box("Button", Vector3.zero, new Vector3(2, 2, 2)).AddComponent<btnn>();
 	}
 
 	/// <summary>A blank level: the finish zone and its marker a few metres from the origin, and for stage 3 the second zone.</summary>
