@@ -74,12 +74,12 @@ public static class Scenes
 		Box("Wall", new Vector3(10, 1, 10), new Vector3(2, 2, 12)).layer = 9;
 		GameObject graph = new GameObject("Graph");
 		NodeGeneratorJS nodes = graph.AddComponent<NodeGeneratorJS>();
-		graph.AddComponent<PathFinderJS>().pathSmoothing = _PathSmoothing.LOS;
+		graph.AddComponent<PathFinderJS>();
 		nodes.graphType = _GraphType.Grid;
 		nodes.area = new Area(0, 0, 20, 20);
 		nodes.agentRadius = 0.4f;
-		nodes.walkableLayer = 1 << 8;
-		nodes.obstacleLayer = 1 << 9;
+		nodes.walkableLayer.value = 1 << 8;
+		nodes.obstacleLayer.value = 1 << 9;
 		GameObject camera = new GameObject("Camera", typeof(Camera));
 		camera.transform.position = new Vector3(10, 17.3205f, 10);
 		camera.transform.rotation = Quaternion.Euler(90, 0, 0);
