@@ -59,8 +59,13 @@ public class GameJobs
 
 	static GameObject car { get { return Find("Car"); } }
 
-	/// <summary>Puts the car at rest at a point, as the host's car command does.</summary>
-	static void Park(Vector3 at) { car.transform.position = new Vector3(at.x, car.transform.position.y, at.z); car.rigidbody.velocity = Vector3.zero; Player.Frames(2); }
+	/// <summary>Puts the car at a point, at rest or moving at a speed along its heading, as the host's car command does.</summary>
+	static void Park(Vector3 at, float speed = 0)
+	{
+		car.transform.position = new Vector3(at.x, car.transform.position.y, at.z);
+		car.rigidbody.velocity = car.transform.forward * speed;
+		Player.Frames(2);
+	}
 
 	static string Log(Action act)
 	{
@@ -108,9 +113,12 @@ public class GameJobs
 	{
 		Start("level_select");
 		PlayerPrefs.SetInt("level16", 5);
+		float first = Drawn("button \"1\"").x;
 		TapOn("button \"Next\"");
 		Assert.True(CSharp1.stage_2 && !CSharp1.stage_1 && !CSharp1.stage_3);
 		Player.Frames(2);
+		// The pages lie left to right, so Next scrolls them left: stage 2's level 1 ends left of where stage 1's was.
+		Assert.True(Drawn("button \"1\" bos").x < first);
 		TapOn("button \"1\" bos");
 		Assert.True(level_select.level16);
 		Start("level_select");
@@ -186,6 +194,10 @@ public class GameJobs
 		Player.Frames(3);
 		Assert.Equal(1, drive.CurrentGear);
 		Assert.InRange(car.audio.pitch, 1.5f, 2f);
+		// At 12 m/s second gear turns the engine under MinEngineRPM: it shifts down to first.
+		car.rigidbody.velocity = car.transform.forward * 12;
+		Player.Frame();
+		Assert.Equal(0, drive.CurrentGear);
 		WheelCollider left = drive.FrontLeftWheel;
 		Transform shown = Find("Wheel FrontLeft").transform;
 		Assert.True(Vector3.Distance(shown.position, left.transform.position + car.transform.up * 0.2f) < 0.01f);
@@ -201,8 +213,10 @@ public class GameJobs
 		car.transform.rotation = Quaternion.identity;
 		car.rigidbody.velocity = new Vector3(0, 0, 10);
 		carScript.motorInput = 1;
+		multiTouch.wheelAngle = 500;
 		Player.Frames(30);
-		Assert.Equal(Vector3.zero, car.rigidbody.velocity);
+		// The crash centres the wheel and cuts the motor.
+		Assert.Equal(0, multiTouch.wheelAngle);
 		Assert.Equal(0, carScript.motorInput);
 		Assert.False(Find("GameOverPanel").activeSelf);
 		Player.Frames(30);
@@ -228,13 +242,29 @@ public class GameJobs
 	{
 		Start("level_1", 5);
 		Player.Frames(12 * 60);
-		PlayerPrefs.SetInt("levelStar_5", 3);
-		Park(Find("Finish_2").transform.position);
+		Vector3 zone = Find("Finish_2").transform.position;
+		// Beside the zone on one axis, or in it still moving, does not finish.
+		Park(zone + new Vector3(0, 0, 3));
+		Park(zone, 0.5f);
+		Assert.False(Find("FinishedPanel").activeSelf);
+		Assert.Equal(0, PlayerPrefs.GetInt("level6"));
+		Park(zone);
 		Assert.Equal(5, PlayerPrefs.GetInt("level6"));
 		Assert.True(car.rigidbody.isKinematic && Find("FinishedPanel").activeSelf && Find("RatePrompt").activeSelf);
 		Assert.True(Find("Star1").activeSelf && Find("Star2").activeSelf && !Find("Star3").activeSelf);
-		Assert.Equal(3, PlayerPrefs.GetInt("levelStar_5"));
+		Assert.Equal(2, PlayerPrefs.GetInt("levelStar_5"));
 		Assert.Contains("box \"Stage 1 Level 5 Completed\" box", string.Join("\n", Player.drawn));
+		// Replayed, a fast run raises the best to 3, and a slow one leaves it there.
+		Player.Start("level_1");
+		Player.Frame();
+		Park(zone);
+		Assert.True(Find("Star3").activeSelf);
+		Assert.Equal(3, PlayerPrefs.GetInt("levelStar_5"));
+		Player.Start("level_1");
+		Player.Frames(12 * 60);
+		Park(zone);
+		Assert.True(Find("Star2").activeSelf && !Find("Star3").activeSelf);
+		Assert.Equal(3, PlayerPrefs.GetInt("levelStar_5"));
 	}
 
 	[Fact]
@@ -301,7 +331,11 @@ public class GameJobs
 		Assert.Null(Find("FPS Display"));
 		Thread.Sleep(1100);
 		Player.Frame();
-		Assert.Matches(@"^\d+\.\dms \d+\.\d\dFPS$", Find("FPS Display").guiText.text);
+		string shown = Find("FPS Display").guiText.text;
+		Assert.Matches(@"^\d+\.\dms \d+\.\d\dFPS$", shown);
+		// ms is 1000 / FPS, each rounded as shown.
+		float[] n = shown.Split(new[] { "ms ", "FPS" }, StringSplitOptions.RemoveEmptyEntries).Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+		Assert.InRange(n[0], 1000 / (n[1] + 0.005f) - 0.05f, 1000 / (n[1] - 0.005f) + 0.05f);
 	}
 
 	[Fact]

@@ -79,6 +79,8 @@ public class TouchJobs
 		Assert.Equal(start.y, pivot.position.y, 3);
 		Vector3 panned = pivot.position - start;
 		Assert.True(panned.magnitude > 2);
+		// Fingers dragged up pull the ground toward the viewer: the pivot goes back along the camera's view.
+		Assert.True(Vector3.Dot(panned, cam.forward) < 0);
 		Input.mousePosition = new Vector3(100, 100, 0);
 		Input.Press(1);
 		for (int i = 1; i <= 10; i++)
