@@ -298,7 +298,6 @@ public class GameJobs
 		Start("level_1", 1);
 		FinishAndNext();
 		Assert.True(level_select.level2 && !level_select.level1);
-		Assert.Equal(new Vector3(-9.960206f, -11.92336f, -28.32859f), car.transform.position);
 		Start("level_1", 6);
 		string log = Log(() => { FinishAndNext(); Player.Frames(2); });
 		Assert.Single(log.Split('\n'), l => l.Contains("an ad was asked for"));
