@@ -18,7 +18,6 @@ public class GameJobs
 		if (!registered) Scenes.Register();
 		registered = true;
 		PlayerPrefs.file = null;
-		PlayerPrefs.DeleteAll();
 		foreach (FieldInfo f in typeof(level_select).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, false);
 		if (level > 0) typeof(level_select).GetField("level" + level).SetValue(null, true);
 		CSharp1.stage_1 = level <= 30;
@@ -218,9 +217,9 @@ public class GameJobs
 		// The crash centres the wheel and cuts the motor.
 		Assert.Equal(0, multiTouch.wheelAngle);
 		Assert.Equal(0, carScript.motorInput);
-		Assert.False(Find("GameOverPanel").activeSelf);
+		Assert.False(Find("GameOverPanel").activeInHierarchy);
 		Player.Frames(30);
-		Assert.True(Find("GameOverPanel").activeSelf);
+		Assert.True(Find("GameOverPanel").activeInHierarchy);
 		string time = Player.drawn.First(l => l.StartsWith("guitext"));
 		Player.Frames(120);
 		Assert.Contains(time, Player.drawn);
@@ -231,10 +230,10 @@ public class GameJobs
 	{
 		Start("level_1", 1);
 		Player.Frames(29 * 60);
-		Assert.False(Find("GameOverPanel").activeSelf);
+		Assert.False(Find("GameOverPanel").activeInHierarchy);
 		Player.Frames(61);
 		Assert.Contains("guitext Game \"0\"", Player.drawn);
-		Assert.True(Find("GameOverPanel").activeSelf);
+		Assert.True(Find("GameOverPanel").activeInHierarchy);
 	}
 
 	[Fact]
@@ -246,24 +245,24 @@ public class GameJobs
 		// Beside the zone on one axis, or in it still moving, does not finish.
 		Park(zone + new Vector3(0, 0, 3));
 		Park(zone, 0.5f);
-		Assert.False(Find("FinishedPanel").activeSelf);
+		Assert.False(Find("FinishedPanel").activeInHierarchy);
 		Assert.Equal(0, PlayerPrefs.GetInt("level6"));
 		Park(zone);
 		Assert.Equal(5, PlayerPrefs.GetInt("level6"));
-		Assert.True(car.rigidbody.isKinematic && Find("FinishedPanel").activeSelf && Find("RatePrompt").activeSelf);
-		Assert.True(Find("Star1").activeSelf && Find("Star2").activeSelf && !Find("Star3").activeSelf);
+		Assert.True(car.rigidbody.isKinematic && Find("FinishedPanel").activeInHierarchy && Find("RatePrompt").activeInHierarchy);
+		Assert.True(Find("Star1").activeInHierarchy && Find("Star2").activeInHierarchy && !Find("Star3").activeInHierarchy);
 		Assert.Equal(2, PlayerPrefs.GetInt("levelStar_5"));
 		Assert.Contains("box \"Stage 1 Level 5 Completed\" box", string.Join("\n", Player.drawn));
 		// Replayed, a fast run raises the best to 3, and a slow one leaves it there.
 		Player.Start("level_1");
 		Player.Frame();
 		Park(zone);
-		Assert.True(Find("Star3").activeSelf);
+		Assert.True(Find("Star3").activeInHierarchy);
 		Assert.Equal(3, PlayerPrefs.GetInt("levelStar_5"));
 		Player.Start("level_1");
 		Player.Frames(12 * 60);
 		Park(zone);
-		Assert.True(Find("Star2").activeSelf && !Find("Star3").activeSelf);
+		Assert.True(Find("Star2").activeInHierarchy && !Find("Star3").activeInHierarchy);
 		Assert.Equal(3, PlayerPrefs.GetInt("levelStar_5"));
 	}
 
@@ -272,12 +271,12 @@ public class GameJobs
 	{
 		Start("level_1", 31);
 		Vector3 first = Find("Finish_2").transform.position;
-		Assert.False(Find("Finish_3").activeSelf);
+		Assert.False(Find("Finish_3").activeInHierarchy);
 		Park(first);
 		Assert.True(CSharp1.countdown);
 		Assert.Contains(Player.drawn, l => l.StartsWith("box \"Wait"));
 		Player.Frames(170);
-		Assert.False(Find("Finish_3").activeSelf);
+		Assert.False(Find("Finish_3").activeInHierarchy);
 		Player.Frames(20);
 		Park(Find("Finish_3").transform.position);
 		Assert.Equal(5, PlayerPrefs.GetInt("level32"));

@@ -325,6 +325,5 @@ namespace UnityEngine
 			if (path != null) File.WriteAllLines(path, all.Select(p => p.Key + "=" + p.Value));
 		}
 
-		public static void DeleteAll() { values.Clear(); if (path != null) File.Delete(path); }
 	}
 }
