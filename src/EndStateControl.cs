@@ -125,8 +125,8 @@ public class EndStateControl : MonoBehaviour {
                EndGameState = false;
                CSharp1.countdown = false;			
                  }
-             // This is checked every frame, whatever the state of the first zone.
-             if (deltaX_2 < degree && deltaZ_2 < degree)
+             // finish2 counts only once the countdown on the first zone has shown it.
+             if (finish2.activeInHierarchy && deltaX_2 < degree && deltaZ_2 < degree)
 	         {
                EndGameState = true;
 			}

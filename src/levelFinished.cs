@@ -214,6 +214,7 @@ public class levelFinished : MonoBehaviour {
 		if(level_select.level15 && (EndStateControl.EndGameState == true) 
 			&& (engineRpm.velocity.magnitude < 0.1f) &&  (collision_detect.gameOverKontrol == false)){
 				PlayerPrefs.SetInt("level16",5);
+				PlayerPrefs.SetInt("UnlockStage2", 1);
 				if(!levelFinishedvar){
 					levelFinishedvar = true;
 				}
@@ -348,6 +349,7 @@ public class levelFinished : MonoBehaviour {
 		if(level_select.level30 && (EndStateControl.EndGameState == true) 
 			&& (engineRpm.velocity.magnitude < 0.1f) &&  (collision_detect.gameOverKontrol == false)){
 				PlayerPrefs.SetInt("level31",5);
+				PlayerPrefs.SetInt("UnlockStage3", 1);
 				if(!levelFinishedvar){
 					levelFinishedvar = true;
 				}

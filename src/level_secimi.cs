@@ -182,7 +182,6 @@ public class level_secimi : MonoBehaviour
                 Instantiate(lvl15, new Vector3(1, 1, 1), Quaternion.Euler(0f,91.73788f,0f));
                 car.transform.position = new Vector3(30.93144f, -11.92336f, -13.01337f);
                 car.transform.rotation = Quaternion.Euler(0f, -91.07846f, 0f);
-                PlayerPrefs.SetInt("UnlockStage2", 1);
             }
 
             if (level_select.level16 == a)
@@ -290,7 +289,6 @@ public class level_secimi : MonoBehaviour
                 Instantiate(lvl30, new Vector3(1, 1, 1), Quaternion.Euler(0f,91.73788f,0f));
                 car.transform.position = new Vector3(-12.24944f, -11.92336f, 27.87441f);
                 car.transform.rotation = Quaternion.Euler(0f, -177, 0f);
-                PlayerPrefs.SetInt("UnlockStage3", 1);
             }
             if (level_select.level31 == a)
             {

@@ -71,9 +71,9 @@ public class multiTouch : MonoBehaviour {
 			kamera2.enabled = true;				
 			}
 			else{
-			gazPedali.enabled = true;
-			frenPedali.enabled = true;
-			kamera2.enabled = true;	
+			gazPedali.enabled = false;
+			frenPedali.enabled = false;
+			kamera2.enabled = false;	
 			}
 		
        			 //Wheel beeing held    
@@ -295,10 +295,8 @@ public class multiTouch : MonoBehaviour {
 						
 						if(Mathf.Abs(deltaAngle2) > Mathf.Abs(wheelAngle)){
 							wheelAngle = 0;
-							return;
 						}
-						
-						if(wheelAngle > 0)
+						else if(wheelAngle > 0)
 							wheelAngle -= deltaAngle2;
 						else
 							wheelAngle += deltaAngle2;							

@@ -24,6 +24,8 @@ public class takip : MonoBehaviour
 		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
 		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
+		transform.position = target.position - currentRotation * Vector3.forward * distance;
+		transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
 		transform.LookAt(target);
 	}
 }

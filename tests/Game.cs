@@ -143,6 +143,10 @@ public class GameJobs
 		Assert.Contains("guitext Game \"50\"", Player.drawn);
 		Player.Frames(60);
 		Assert.Contains("guitext Game \"49\"", Player.drawn);
+		// Loading the last level of a stage does not unlock the next stage.
+		Start("Loading", 15);
+		Player.Frames(2);
+		Assert.Equal(0, PlayerPrefs.GetInt("UnlockStage2"));
 	}
 
 	[Fact]
@@ -202,6 +206,8 @@ public class GameJobs
 		Assert.True(Vector3.Distance(shown.position, left.transform.position + car.transform.up * 0.2f) < 0.01f);
 		Transform camera = Find("FrontCamera").transform;
 		Assert.True(Vector3.Dot(camera.forward, (car.transform.position - camera.position).normalized) > 0.9999f);
+		Vector3 behind = car.transform.position - camera.position;
+		Assert.Equal(10, new Vector3(behind.x, 0, behind.z).magnitude, 3);
 	}
 
 	[Fact]
@@ -272,6 +278,8 @@ public class GameJobs
 		Start("level_1", 31);
 		Vector3 first = Find("Finish_2").transform.position;
 		Assert.False(Find("Finish_3").activeInHierarchy);
+		Park(Find("Finish_3").transform.position);
+		Assert.False(EndStateControl.EndGameState);
 		Park(first);
 		Assert.True(CSharp1.countdown);
 		Assert.Contains(Player.drawn, l => l.StartsWith("box \"Wait"));
