@@ -10,7 +10,7 @@ public class BinaryHeap : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
             InsertToHeap(Random.Range(0, 99));
-        if (Input.GetMouseButtonDown(1))
+        if (Input.GetMouseButtonDown(1) && heapF.length > 0)
             RemoveFromHeap(0);
     }
  

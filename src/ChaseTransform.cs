@@ -57,7 +57,7 @@ public class ChaseTransform : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Vector3.Distance(target.position, transform.position) <= chaseDistance)
+		if (target != null && Vector3.Distance(target.position, transform.position) <= chaseDistance)
 		{
 			// While a search is pending or the path is used up, the NPC heads straight for the
 			// target instead of following stale points.

@@ -256,9 +256,9 @@ public class NodeGeneratorJS : MonoBehaviour
 
         lastTime = Time.realtimeSinceStartup;
 
-        // Truncated counts: column is cells along X, row is cells along Z (Y in XY mode).
-        int column = (int)(area.widthX / gridSize);
-        int row = (int)(area.widthZ / gridSize);
+        // As GenerateNode counts them: column is cells along X, row is cells along Z (Y in XY mode).
+        int column = (int)Mathf.Ceil(area.widthX / gridSize);
+        int row = (int)Mathf.Ceil(area.widthZ / gridSize);
 
         i = 0;
         foreach (Node n in this.nodeGraph)
@@ -580,7 +580,7 @@ public class NodeGeneratorJS : MonoBehaviour
             // For each neighbour block, this collects the border nodes that touch it. When there
             // are several, they are reduced to the two extremes along the shared edge: site1 with
             // the largest coordinate and site2 with the smallest. The first two nodes decide the
-            // edge's direction; equal x means it runs along Z.
+            // edge's direction; equal x means it runs along Z (Y in XY mode).
             for (int k = 0; k < tempNeigh.length; k++)
             {
                 var temp = new Array();
@@ -615,14 +615,15 @@ public class NodeGeneratorJS : MonoBehaviour
                     {
                         foreach (Node n2 in temp)
                         {
-                            if (n2.pos.z > max)
+                            var along = gridOrientation == _Orientation.XY ? n2.pos.y : n2.pos.z;
+                            if (along > max)
                             {
-                                max = n2.pos.z;
+                                max = along;
                                 site1 = n2;
                             }
-                            if (n2.pos.z < min)
+                            if (along < min)
                             {
-                                min = n2.pos.z;
+                                min = along;
                                 site2 = n2;
                             }
                         }
@@ -811,8 +812,8 @@ public class NodeGeneratorJS : MonoBehaviour
 
         if (!connectDiagonalNeighbour)
         {
-            int column = (int)(area.widthX / gridSize);
-            int row = (int)(area.widthZ / gridSize);
+            int column = (int)Mathf.Ceil(area.widthX / gridSize);
+            int row = (int)Mathf.Ceil(area.widthZ / gridSize);
 
             for (var i = 0; i < nodeGraph.Length; i++)
             {
@@ -820,11 +821,10 @@ public class NodeGeneratorJS : MonoBehaviour
                 if (n.walkable && n.neighbourNode.Length <= 2)
                 {
                     var count = 0;
-                    // Only cells in the middle band are checked, which keeps i - row - 1
-                    // non-negative.
+                    // Only cells in the middle band are checked. At i == row, i - row - 1 is -1.
                     if (i > row - 1 && i < row * column - row)
                     {
-                        if (i - row - 1 < nodeGraph.Length && nodeGraph[i - row - 1].walkable)
+                        if (i - row - 1 >= 0 && nodeGraph[i - row - 1].walkable)
                             count += 1;
                         if (i - row + 1 < nodeGraph.Length && nodeGraph[i - row + 1].walkable)
                             count += 1;
@@ -884,7 +884,8 @@ public class NodeGeneratorJS : MonoBehaviour
         var q = new Array();
 
         var n = GetUnsectionedNode();
-        n.section = sectionName;
+        if (n != null)
+            n.section = sectionName;
 
         while (n != null)
         {

@@ -92,7 +92,7 @@ public class PathFinderJS : MonoBehaviour
 		Area gridArea = NodeGeneratorJS.GetGridArea();
 		float gridSize = NodeGeneratorJS.GetGridSize();
 		bool[] walkableList = NodeGeneratorJS.GetWalkableList();
-		int cellsZ = (int)(gridArea.widthZ / gridSize);
+		int cellsZ = (int)Mathf.Ceil(gridArea.widthZ / gridSize);
 		int xIndex = 0;
 		int zIndex = 0;
 		int yIndex = 0;
@@ -105,7 +105,7 @@ public class PathFinderJS : MonoBehaviour
 				xIndex = (int)((point.x - gridArea.startX) / gridSize);
 				zIndex = (int)((point.z - gridArea.startZ) / gridSize);
 				index = xIndex * cellsZ + zIndex;
-				if (index > 0 && index < walkableList.Length && walkableList[index])
+				if (index >= 0 && index < walkableList.Length && walkableList[index])
 				{
 					return true;
 				}
@@ -116,7 +116,7 @@ public class PathFinderJS : MonoBehaviour
 			xIndex = (int)((point.x - gridArea.startX) / gridSize);
 			yIndex = (int)((point.y - gridArea.startZ) / gridSize);
 			index = xIndex * cellsZ + yIndex;
-			if (index > 0 && index < walkableList.Length && walkableList[index])
+			if (index >= 0 && index < walkableList.Length && walkableList[index])
 			{
 				return true;
 			}
@@ -129,7 +129,7 @@ public class PathFinderJS : MonoBehaviour
 		Area gridArea = NodeGeneratorJS.GetGridArea();
 		float gridSize = NodeGeneratorJS.GetGridSize();
 		Node[] nodeGraph = NodeGeneratorJS.GetNodeGraph();
-		int cellsZ = (int)(gridArea.widthZ / gridSize);
+		int cellsZ = (int)Mathf.Ceil(gridArea.widthZ / gridSize);
 		int xIndex = 0;
 		int zIndex = 0;
 		int yIndex = 0;
@@ -142,7 +142,7 @@ public class PathFinderJS : MonoBehaviour
 				xIndex = (int)((point.x - gridArea.startX) / gridSize);
 				zIndex = (int)((point.z - gridArea.startZ) / gridSize);
 				index = xIndex * cellsZ + zIndex;
-				if (index > 0 && index < nodeGraph.Length && nodeGraph[index].walkable)
+				if (index >= 0 && index < nodeGraph.Length && nodeGraph[index].walkable)
 				{
 					return true;
 				}
@@ -153,7 +153,7 @@ public class PathFinderJS : MonoBehaviour
 			xIndex = (int)((point.x - gridArea.startX) / gridSize);
 			yIndex = (int)((point.y - gridArea.startZ) / gridSize);
 			index = xIndex * cellsZ + yIndex;
-			if (index > 0 && index < nodeGraph.Length && nodeGraph[index].walkable)
+			if (index >= 0 && index < nodeGraph.Length && nodeGraph[index].walkable)
 			{
 				return true;
 			}
@@ -166,8 +166,8 @@ public class PathFinderJS : MonoBehaviour
 		Area gridArea = NodeGeneratorJS.GetGridArea();
 		float gridSize = NodeGeneratorJS.GetGridSize();
 		Node[] nodeGraph = NodeGeneratorJS.GetNodeGraph();
-		int cellsZ = (int)(gridArea.widthZ / gridSize);
-		int cellsX = (int)(gridArea.widthX / gridSize);
+		int cellsZ = (int)Mathf.Ceil(gridArea.widthZ / gridSize);
+		int cellsX = (int)Mathf.Ceil(gridArea.widthX / gridSize);
 		int zIndex = 0;
 		int yIndex = 0;
 		int xIndex = 0;
@@ -237,7 +237,7 @@ public class PathFinderJS : MonoBehaviour
 		Area gridArea = NodeGeneratorJS.GetGridArea();
 		float gridSize = NodeGeneratorJS.GetGridSize();
 		Node[] nodeGraph = NodeGeneratorJS.GetNodeGraph();
-		int cellsZ = (int)(gridArea.widthZ / gridSize);
+		int cellsZ = (int)Mathf.Ceil(gridArea.widthZ / gridSize);
 		iteration *= 2;
 		ID -= iteration / 2 + 1 + cellsZ * iteration / 2 + cellsZ;
 		for (int row = 0; row < iteration + 3; row++)
@@ -709,7 +709,7 @@ public class PathFinderJS : MonoBehaviour
 		BinaryHeap.ResetList();
 		ANode[] nodeGraphMacro = NodeGeneratorJS.GetNodeGraphA();
 		ANode currentANode = startANode;
-		while (true)
+		while (!RuntimeServices.EqualityOperator(currentANode, endANode))
 		{
 			closeList.Add(currentANode);
 			currentANode.listState = _ListState.Close;
@@ -756,7 +756,8 @@ public class PathFinderJS : MonoBehaviour
 		if (pathFound)
 		{
 			path.Add(endPos);
-			path.Add(GetNearestNodeFromNeighbourANode(endPos, currentANode, currentANode.parent).pos);
+			if (!RuntimeServices.EqualityOperator(currentANode.parent, null))
+				path.Add(GetNearestNodeFromNeighbourANode(endPos, currentANode, currentANode.parent).pos);
 			while (!RuntimeServices.EqualityOperator(currentANode.parent, null))
 			{
 				int previousID = currentANode.ID;
@@ -828,7 +829,7 @@ public class PathFinderJS : MonoBehaviour
 		BinaryHeap.ResetList();
 		ANode[] nodeGraphMacro = NodeGeneratorJS.GetNodeGraphA();
 		Node currentNode = start;
-		while (true)
+		while (!RuntimeServices.EqualityOperator(currentNode, end))
 		{
 			closeList.Add(currentNode);
 			currentNode.listState = _ListState.Close;

@@ -77,16 +77,16 @@ public class PatrolChase : MonoBehaviour
 		{
 			// Chasing steers straight at the target without pathfinding. The patrol path is left
 			// untouched until chasing ends.
-			Move(target.position);
+			if (target != null)
+				Move(target.position);
 		}
 
 		//Check if the target is reachable as long as it's in chase range
-		if (target != null)
-			if (Vector3.Distance(target.position, transform.position) <= chaseRange)
+		if (target != null && Vector3.Distance(target.position, transform.position) <= chaseRange)
 		{
-			// Only the layer at index walkableLayer.value & 31 is ignored by the linecast. A
-			// collider on any other layer between the two points counts as blocking sight.
-			int targetsOnly = 1 << (NodeGeneratorJS.nodeGenerator.walkableLayer.value & 31 );
+			// The walkable layers are ignored by the linecast. A collider on any other layer
+			// between the two points counts as blocking sight.
+			int targetsOnly = NodeGeneratorJS.nodeGenerator.walkableLayer.value;
 			// A clear line starts a chase. A blocked line, or leaving chaseRange, drops back to
 			// patrol through ResumePatrol.
 			if (!Physics.Linecast(transform.position, target.position, ~targetsOnly) )
@@ -132,7 +132,8 @@ public class PatrolChase : MonoBehaviour
 	/// </summary>
 	public virtual void ResumePatrol()
 	{
-		SearchPath(waypoints[currentWP].position);
+		if (!RuntimeServices.EqualityOperator(this.waypoints, null) && this.waypoints.Length > 0)
+			SearchPath(waypoints[currentWP].position);
 	}
 	
 	/// <summary>

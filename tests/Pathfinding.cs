@@ -105,6 +105,19 @@ public class Pathfinding
         Assert.False(Cell(9, 5).walkable);                  // under the obstacle
         Assert.Equal(new[] { 1, 2 }, NodeGeneratorJS.GetNodeGraph().Where(n => n.walkable).Select(n => n.section).Distinct().OrderBy(s => s));
         Assert.NotEqual(Cell(5, 5).section, Cell(15, 5).section);
+        // An area that is not a whole number of cells: 21 cells a strip, an inner cell keeps its eight links.
+        Build(_GraphType.Grid, g => { g.area = new Area(0, 0, 20, 20.5f); g.connectDiagonalNeighbour = true; });
+        Assert.Equal(8, NodeGeneratorJS.GetNodeGraph()[5 * 21 + 5].neighbourNode.Length);
+        Build(_GraphType.Grid, g => g.walkableLayer.value = 1 << Obstacle);   // nothing to walk on
+        Assert.DoesNotContain(NodeGeneratorJS.GetNodeGraph(), n => n.walkable);
+        // No erosion pass, and the cell at index row (1, 0) left with two links by a post beside it.
+        Build(_GraphType.Grid, g => { g.erodeIteration = 0; Box("post", Obstacle, new Vector3(2.5f, 1, 0.5f), new Vector3(0.1f, 2, 0.1f)); });
+        Assert.True(Cell(0, 0).walkable && !Cell(2, 0).walkable);
+        // Standing up (XY), blocks sharing an edge along Y keep both of its ends.
+        Build(_GraphType.AGrid, g => { g.gridOrientation = _Orientation.XY; g.maxANodeSize = 4; Box("face", Ground, new Vector3(10, 10, 0.5f), new Vector3(20, 20, 1)); });
+        foreach (var b in NodeGeneratorJS.GetNodeGraphA())
+            foreach (Node[] edge in b.sortedNeighbourNodes)
+                Assert.True(edge.Length == 1 || edge[0] != edge[1]);
 
         Build(_GraphType.AGrid, g => { g.maxANodeSize = 4; Cut(); });
         var blocks = NodeGeneratorJS.GetNodeGraphA();
@@ -161,6 +174,14 @@ public class Pathfinding
             Assert.True(PathFinderJS.CheckIfStraightPathExist(path[i - 1], path[i]), path[i - 1] + " to " + path[i] + " crosses the wall");
             if (type == _GraphType.Grid) Assert.True(PathFinderJS.IsWithinWalkableArea(path[i]), path[i] + " walkable");
             if (type == _GraphType.AGrid) Assert.True(PathFinderJS.IsWithinWalkableAreaA(path[i]), path[i] + " walkable");
+        }
+        if (type == _GraphType.AGrid)
+        {
+            // Both ends in one block, the straight way blocked by a thin post that leaves the cells walkable.
+            Build(type, g => Box("post", Obstacle, new Vector3(5, 1, 5), new Vector3(0.1f, 2, 0.1f)));
+            path = Points(Ask(new Vector3(4, 1, 5), new Vector3(6, 1, 5)));
+            Assert.Equal(new Vector3(6, 1, 5), path.Last());
+            for (int i = 1; i < path.Length; i++) Assert.True(PathFinderJS.CheckIfStraightPathExist(path[i - 1], path[i]));
         }
         if (type != _GraphType.Grid) return;
         PathFinderJS.pathFinder.pathSmoothing = _PathSmoothing.None;
@@ -239,7 +260,10 @@ public class Pathfinding
             target.transform.position = new Vector3(5, 1, 18);
             npc = Agent<PatrolChase>(new Vector3(5, 1, 15), p => { p.waypoints = Waypoints(wp); p.target = target.transform; p.moveSpeed = 2; }).GetComponent<PatrolChase>();
         });
+        // A rise of walkable ground between them does not block sight.
+        var rise = Box("rise", Ground, new Vector3(5, 1, 16.5f), new Vector3(2, 2, 0.5f));
         Until(() => Close(npc.gameObject, target.transform.position, 0.01f), 120, "chase in sight");
+        UnityEngine.Object.DestroyImmediate(rise);
         var blind = Box("blind", Obstacle, new Vector3(7, 1, 18), new Vector3(0.2f, 2, 5));
         target.transform.position = new Vector3(9, 1, 18);   // in range, behind the blind
         Until(() => npc.path.Count > 0, 60, "patrol path");
@@ -250,6 +274,10 @@ public class Pathfinding
         Until(() => Close(npc.gameObject, target.transform.position, 0.01f), 240, "chase again");
         target.transform.position = new Vector3(15, 1, 5);  // out of range
         Until(() => Close(npc.gameObject, wp, 0.02f), 600, "patrol after the target left");
+        target.transform.position = wp + new Vector3(0, 0, 3);
+        Until(() => Close(npc.gameObject, target.transform.position, 0.01f), 240, "chase near the waypoint");
+        npc.target = null;                                  // cleared mid-chase
+        Until(() => Close(npc.gameObject, wp, 0.02f), 600, "patrol without a target");
     }
 
     [Fact]
@@ -285,6 +313,9 @@ public class Pathfinding
         target.transform.position = new Vector3(13, 1, 40);
         var stay = agent.transform.position;
         Player.Frames(60);
+        Assert.Equal(stay, agent.transform.position);
+        agent.GetComponent<ChaseTransform>().target = null;
+        Player.Frames(10);
         Assert.Equal(stay, agent.transform.position);
     }
 
