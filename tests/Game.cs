@@ -1,4 +1,4 @@
-// The game's jobs G1 to G12, played through the example host's scenes as a person plays them.
+// The game's jobs, played through the example host's scenes as a person plays them.
 using System;
 using System.Globalization;
 using System.IO;
@@ -77,7 +77,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G1_main_menu_play_opens_level_select_and_escape_quits()
+	public void Main_menu_play_opens_level_select_and_escape_quits()
 	{
 		Start("main_menu");
 		TapOn("button \"\" stil");
@@ -88,7 +88,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G2_level_select_shows_progress_and_opens_open_levels_only()
+	public void Level_select_shows_progress_and_opens_open_levels_only()
 	{
 		Start("level_select");
 		PlayerPrefs.SetInt("levelStar_1", 2);
@@ -132,7 +132,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G3_G4_loading_opens_the_chosen_level_with_its_start_and_time_limit()
+	public void Loading_opens_the_chosen_level_with_its_start_and_time_limit()
 	{
 		Start("Loading", 6);
 		Player.Frame();
@@ -150,7 +150,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G5_pedals_gears_wheel_and_camera()
+	public void Pedals_gears_wheel_and_camera()
 	{
 		Start("level_1", 1);
 		carScript drive = car.GetComponent<carScript>();
@@ -189,7 +189,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G5_driving_shifts_gears_raises_pitch_and_keeps_wheels_and_camera_on_the_car()
+	public void Driving_shifts_gears_raises_pitch_and_keeps_wheels_and_camera_on_the_car()
 	{
 		Start("level_1", 1);
 		carScript drive = car.GetComponent<carScript>();
@@ -211,7 +211,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G6_crash_stops_the_car_then_shows_game_over_and_halts_the_timer()
+	public void Crash_stops_the_car_then_shows_game_over_and_halts_the_timer()
 	{
 		Start("level_1", 1);
 		car.transform.position = new Vector3(0, car.transform.position.y, -27);
@@ -232,7 +232,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G7_time_out_shows_game_over()
+	public void Time_out_shows_game_over()
 	{
 		Start("level_1", 1);
 		Player.Frames(29 * 60);
@@ -243,7 +243,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G8_stopping_in_the_zone_unlocks_the_next_level_and_rates_it_by_time_left()
+	public void Stopping_in_the_zone_unlocks_the_next_level_and_rates_it_by_time_left()
 	{
 		Start("level_1", 5);
 		Player.Frames(12 * 60);
@@ -273,7 +273,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G8_stage_3_waits_three_seconds_in_the_first_zone_then_the_second_finishes()
+	public void Stage_3_waits_three_seconds_in_the_first_zone_then_the_second_finishes()
 	{
 		Start("level_1", 31);
 		Vector3 first = Find("Finish_2").transform.position;
@@ -300,7 +300,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G9_next_advances_a_level_asks_for_ads_turns_stage_3_on_and_ends_at_the_menu()
+	public void Next_advances_a_level_asks_for_ads_turns_stage_3_on_and_ends_at_the_menu()
 	{
 		Start("level_1", 1);
 		FinishAndNext();
@@ -321,7 +321,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G10_escape_in_a_level_opens_level_select()
+	public void Escape_in_a_level_opens_level_select()
 	{
 		Start("level_1", 1);
 		Key(KeyCode.Escape);
@@ -329,7 +329,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G11_ShowFps_shows_a_reading_after_a_second()
+	public void ShowFps_shows_a_reading_after_a_second()
 	{
 		Player.Register("fps", () => new GameObject("fps", typeof(ShowFps)));
 		Player.Start("fps");
@@ -345,7 +345,7 @@ public class GameJobs
 	}
 
 	[Fact]
-	public void G12_a_click_on_btnn_logs()
+	public void A_click_on_btnn_logs()
 	{
 		Player.Register("button", () =>
 		{

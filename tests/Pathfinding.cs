@@ -6,7 +6,7 @@ using Xunit;
 using Array = UnityScript.Lang.Array;
 
 /// <summary>
-/// The pathfinding kit's jobs (P1 to P8), each run in a scene built as a Unity user builds one: a
+/// The pathfinding kit's jobs, each run in a scene built as a Unity user builds one: a
 /// 20 x 20 ground on layer 8 (top at y 0), obstacles on layer 9, one object with NodeGeneratorJS and
 /// PathFinderJS, and the agents. Graph nodes sit 1 above the ground (agentHeight 2).
 /// </summary>
@@ -99,7 +99,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P1_NodeGenerator_BuildsGridBlocksAndWaypointLinks()
+    public void NodeGenerator_BuildsGridBlocksAndWaypointLinks()
     {
         Build(_GraphType.Grid, g => Cut());
         Assert.False(Cell(9, 5).walkable);                  // under the obstacle
@@ -148,7 +148,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P2_GetPath_OnePointWhenTheWayIsClear()
+    public void GetPath_OnePointWhenTheWayIsClear()
     {
         Build(_GraphType.Grid, g => Wall());
         Assert.Equal(new[] { new Vector3(15, 1, 18) }, Points(Ask(new Vector3(5, 1, 18), new Vector3(15, 1, 18))));
@@ -158,7 +158,7 @@ public class Pathfinding
     [InlineData(_GraphType.Grid)]
     [InlineData(_GraphType.AGrid)]
     [InlineData(_GraphType.Line)]
-    public void P2_GetPath_GoesAroundAnObstacle(_GraphType type)
+    public void GetPath_GoesAroundAnObstacle(_GraphType type)
     {
         Build(type, g =>
         {
@@ -189,7 +189,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P2_GetPath_OtherSectionGoesToTheNearestClusterOrNowhere()
+    public void GetPath_OtherSectionGoesToTheNearestClusterOrNowhere()
     {
         var goal = new Vector3(15, 1, 12);
         Build(_GraphType.Grid, g => Cut());
@@ -210,7 +210,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P2_GetPath_QueuesARequestWhileSearching()
+    public void GetPath_QueuesARequestWhileSearching()
     {
         Build(_GraphType.Grid, g => Wall());
         PathFinderJS.pathFinder.searchLimitPerFrame = 5;
@@ -224,7 +224,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P3_Patrol_LoopsItsWaypointsWaitingAtEach()
+    public void Patrol_LoopsItsWaypointsWaitingAtEach()
     {
         Transform[] wps = null;
         Patrol patrol = null;
@@ -248,7 +248,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P4_PatrolChase_ChasesInSightAndInRangeElsePatrols()
+    public void PatrolChase_ChasesInSightAndInRangeElsePatrols()
     {
         PatrolChase npc = null;
         GameObject target = null;
@@ -281,7 +281,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P5_ChaseMouse_GoesToTheGroundUnderTheMouse()
+    public void ChaseMouse_GoesToTheGroundUnderTheMouse()
     {
         GameObject agent = null;
         Build(_GraphType.Grid, g =>
@@ -294,7 +294,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P6_ChaseTransform_FollowsAMovingTargetWithinChaseDistance()
+    public void ChaseTransform_FollowsAMovingTargetWithinChaseDistance()
     {
         GameObject agent = null, target = null;
         Build(_GraphType.Grid, g =>
@@ -320,7 +320,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P7_RTSUnit_GoesWhereTheGroundIsRightClicked()
+    public void RTSUnit_GoesWhereTheGroundIsRightClicked()
     {
         GameObject unit = null;
         Build(_GraphType.AGrid, g =>
@@ -338,7 +338,7 @@ public class Pathfinding
     }
 
     [Fact]
-    public void P8_BinaryHeap_LeftClickInsertsRightClickRemovesTheSmallest()
+    public void BinaryHeap_LeftClickInsertsRightClickRemovesTheSmallest()
     {
         var log = new StringWriter();
         var stdout = Console.Out;

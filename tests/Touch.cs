@@ -1,4 +1,4 @@
-// Jobs T1 and T2: the touch-camera kit's RTSCam and Listener, fed through the IT_Gesture stand-in.
+// The touch-camera kit's jobs: RTSCam and Listener, fed through the IT_Gesture stand-in.
 using System;
 using System.IO;
 using UnityEngine;
@@ -40,7 +40,7 @@ public class TouchJobs
 	}
 
 	[Fact]
-	public void T1_RTSCam_orbits_pans_and_zooms_within_limits()
+	public void RTSCam_orbits_pans_and_zooms_within_limits()
 	{
 		Scene(() =>
 		{
@@ -109,7 +109,7 @@ public class TouchJobs
 	}
 
 	[Fact]
-	public void T2_Listener_logs_drag_start_and_steps()
+	public void Listener_logs_drag_start_and_steps()
 	{
 		Scene(() => new GameObject("listener").AddComponent<Listener>());
 		TextWriter console = Console.Out;

@@ -25,7 +25,7 @@ namespace UnityScript.Lang
 			return result;
 		}
 
-		/// <summary>RuntimeServices.Coerce finds this to turn ANode.sortedNeighbourNodes' Node[] entries into an Array: AGrid search (P2, P7) needs it.</summary>
+		/// <summary>RuntimeServices.Coerce finds this to turn ANode.sortedNeighbourNodes' Node[] entries into an Array: AGrid search needs it.</summary>
 		public static implicit operator Array(System.Array items) { return new Array(items); }
 
 		public override string ToString() { return string.Join(",", InnerList.Cast<object>()); }
