@@ -40,8 +40,7 @@ public class nextlevel_btn : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		System.Boolean a = true;
-		if (CSharp1.next_function == a)
+		if (CSharp1.next_function)
 		{
 			NextLevelFunc();
 		}
@@ -53,7 +52,6 @@ public class nextlevel_btn : MonoBehaviour
 	/// </summary>
 	public virtual void NextLevelFunc ()
 	{
-		System.Boolean fx = true;
 		CSharp1.next_function = false;
 		// These two are reset on every request, even when no stage advance follows.
 		CSharp1.isShowingBox = false;
@@ -62,7 +60,7 @@ public class nextlevel_btn : MonoBehaviour
 		// so the next block fails its check even though its level flag has just become true. For
 		// example, with level1 true only level2 gets set, not level3. The game moves at most one
 		// stage per call.
-		if (level_select.level1 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level1 && EndStateControl.EndGameState)
 		{
 			// The car counts as stopped only below 0.1 in speed, so any speed of 0.1 or more holds
 			// the stage open. engineRpm is read only after the level and end-state checks pass, so
@@ -80,7 +78,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level2 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level2 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -91,7 +89,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level3 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level3 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -102,7 +100,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level4 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level4 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -113,7 +111,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level5 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level5 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -124,7 +122,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level6 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level6 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -138,7 +136,7 @@ public class nextlevel_btn : MonoBehaviour
 				CSharp1.vungle_play = true;
 			}
 		}
-		if (level_select.level7 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level7 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -149,7 +147,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level8 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level8 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -160,7 +158,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level9 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level9 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -171,7 +169,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level10 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level10 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -182,7 +180,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level11 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level11 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -193,7 +191,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level12 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level12 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -204,7 +202,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level13 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level13 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -215,7 +213,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level14 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level14 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -226,7 +224,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level15 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level15 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -239,7 +237,7 @@ public class nextlevel_btn : MonoBehaviour
 				CSharp1.vungle_play = true;
 			}
 		}
-		if (level_select.level16 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level16 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -250,7 +248,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level17 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level17 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -261,7 +259,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level18 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level18 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -272,7 +270,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level19 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level19 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -283,7 +281,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level20 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level20 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -294,7 +292,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level21 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level21 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -305,7 +303,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level22 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level22 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -316,7 +314,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level23 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level23 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -327,7 +325,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level24 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level24 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -338,7 +336,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level25 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level25 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -349,7 +347,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level26 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level26 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -360,7 +358,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level27 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level27 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -371,7 +369,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level28 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level28 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -382,7 +380,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level29 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level29 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -393,7 +391,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level30 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level30 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -406,7 +404,7 @@ public class nextlevel_btn : MonoBehaviour
 				CSharp1.stage_3 = true;
 			}
 		}
-		if (level_select.level31 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level31 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -417,7 +415,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level32 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level32 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -428,7 +426,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level33 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level33 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -439,7 +437,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level34 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level34 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -450,7 +448,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level35 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level35 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -461,7 +459,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level36 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level36 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -474,7 +472,7 @@ public class nextlevel_btn : MonoBehaviour
 				CSharp1.vungle_play = true;
 			}
 		}
-		if (level_select.level37 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level37 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -485,7 +483,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level38 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level38 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -496,7 +494,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level39 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level39 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -507,7 +505,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level40 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level40 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -518,7 +516,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level41 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level41 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -529,7 +527,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level42 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level42 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -540,7 +538,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level43 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level43 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -551,7 +549,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level44 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level44 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
@@ -562,7 +560,7 @@ public class nextlevel_btn : MonoBehaviour
 				Application.LoadLevel("level_1");
 			}
 		}
-		if (level_select.level45 == fx && EndStateControl.EndGameState == fx)
+		if (level_select.level45 && EndStateControl.EndGameState)
 		{
 			if (!(engineRpm.velocity.magnitude >= 0.1f) && collision_detect.gameOverKontrol == false)
 			{
