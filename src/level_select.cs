@@ -111,7 +111,7 @@ public float Y_Screen_Indicators = 1.2f;
 	private int lvl44_star;
 	private int lvl45_star;
 	
-	private object ekranOran;
+	private int ekranOran;
 	private multiTouch multi;
 	
 	public static bool next_btn = false;
@@ -268,10 +268,10 @@ public float Y_Screen_Indicators = 1.2f;
 		
 		
 		ekranOran = Screen.width/16; //yazilara ekran boyutuna oranli font atamasi
-		bos.fontSize = (int)ekranOran;      //icin ekran oran degisimi
-		oneStar.fontSize = (int)ekranOran;
-		twoStar.fontSize = (int)ekranOran;
-		threeStar.fontSize = (int)ekranOran;
+		bos.fontSize = ekranOran;      //icin ekran oran degisimi
+		oneStar.fontSize = ekranOran;
+		twoStar.fontSize = ekranOran;
+		threeStar.fontSize = ekranOran;
 		
 		
 		//Kazanilan yildiz sayisi
