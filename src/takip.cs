@@ -13,7 +13,7 @@ public class takip : MonoBehaviour
 	{
 		// Unity's bool conversion is false for an unassigned or destroyed target, so the camera
 		// keeps its orientation until one is set.
-		if (!(bool)target)
+		if (!target)
 		{
 			return;
 		}
