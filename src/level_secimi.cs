@@ -85,7 +85,7 @@ public class level_secimi : MonoBehaviour
             {
 				CSharp1.LEVEL_MENU = "Stage 1 Level 3 Completed";
                 Instantiate(lvl3, new Vector3(1, 1, 1), Quaternion.identity);
-                car.transform.position = new Vector3(2.099406f, -11.92336f, (float)7.584814);
+                car.transform.position = new Vector3(2.099406f, -11.92336f, 7.584814f);
                 car.transform.rotation = Quaternion.Euler(0f, 0.1917114f, 0f);
             }
             if (level_select.level4 == selected)
