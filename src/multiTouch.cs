@@ -39,7 +39,7 @@ public class multiTouch : MonoBehaviour {
 	private bool vitesKontrol2;
 	private bool vites3 = true;
 	private bool kameraKontrol;
-	private float ASD;
+	private float currentAngle;
    
     void Start () {
 		ShowGUI = true;
@@ -82,88 +82,88 @@ public class multiTouch : MonoBehaviour {
                     	foreach(Touch t in Input.touches){
                     	if( t.fingerId == touchId ){
 							touchPosition = t.position;									
-							ASD = GetAngle();
-							if (ASD == 0)
+							currentAngle = GetAngle();
+							if (currentAngle == 0)
 								carScript.direksiyon = 0f;   
-							if (ASD > 0)
+							if (currentAngle > 0)
 								carScript.direksiyon = 0f;
-							if (ASD < 10)
+							if (currentAngle < 10)
 								carScript.direksiyon = 0f;
-							if (ASD > 10)
+							if (currentAngle > 10)
 								carScript.direksiyon = -0.1f;
-							if (ASD > 30)
+							if (currentAngle > 30)
 								carScript.direksiyon = -0.15f;
-							if (ASD > 50)
+							if (currentAngle > 50)
 								carScript.direksiyon = -0.2f;
-							if (ASD > 70)
+							if (currentAngle > 70)
 								carScript.direksiyon = -0.25f;
-							if (ASD > 90)
+							if (currentAngle > 90)
 								carScript.direksiyon = -0.3f;
-							if (ASD > 110)
+							if (currentAngle > 110)
 								carScript.direksiyon = -0.35f;
-							if (ASD > 130)
+							if (currentAngle > 130)
 								carScript.direksiyon = -0.4f;
-							if (ASD > 150)
+							if (currentAngle > 150)
 								carScript.direksiyon = -0.45f;
-							if (ASD > 170)
+							if (currentAngle > 170)
 								carScript.direksiyon = -0.5f;
-							if (ASD > 190)
+							if (currentAngle > 190)
 								carScript.direksiyon = -0.55f;
-							if (ASD > 210)
+							if (currentAngle > 210)
 								carScript.direksiyon = -0.6f;
-							if (ASD > 230)
+							if (currentAngle > 230)
 								carScript.direksiyon = -0.65f;
-							if (ASD > 250)
+							if (currentAngle > 250)
 								carScript.direksiyon = -0.7f;
-							if (ASD > 270)
+							if (currentAngle > 270)
 								carScript.direksiyon = -0.75f;
-							if (ASD > 290)
+							if (currentAngle > 290)
 								carScript.direksiyon = -0.8f;
-							if (ASD > 310)
+							if (currentAngle > 310)
 								carScript.direksiyon = -0.85f;
-							if (ASD > 330)
+							if (currentAngle > 330)
 								carScript.direksiyon = -0.9f;
-							if (ASD > 350)
+							if (currentAngle > 350)
 								carScript.direksiyon = -0.95f;
-							if (ASD > 370)
+							if (currentAngle > 370)
 								carScript.direksiyon = -1;
-							if (ASD < -10)
+							if (currentAngle < -10)
 								carScript.direksiyon = 0.1f;
-							if (ASD < -30)
+							if (currentAngle < -30)
 								carScript.direksiyon = 0.15f;
-							if (ASD < -50)
+							if (currentAngle < -50)
 								carScript.direksiyon = 0.2f;
-							if (ASD < -70)
+							if (currentAngle < -70)
 								carScript.direksiyon = 0.25f;
-							if (ASD < -90)
+							if (currentAngle < -90)
 								carScript.direksiyon = 0.3f;
-							if (ASD < -110)
+							if (currentAngle < -110)
 								carScript.direksiyon = 0.35f;
-							if (ASD < -130)
+							if (currentAngle < -130)
 								carScript.direksiyon = 0.4f;
-							if (ASD < -150)
+							if (currentAngle < -150)
 								carScript.direksiyon = 0.45f;
-							if (ASD < -170)
+							if (currentAngle < -170)
 								carScript.direksiyon = 0.5f;
-							if (ASD < -190)
+							if (currentAngle < -190)
 								carScript.direksiyon = 0.55f;
-							if (ASD < -210)
+							if (currentAngle < -210)
 								carScript.direksiyon = 0.6f;
-							if (ASD < -230)
+							if (currentAngle < -230)
 								carScript.direksiyon = 0.65f;
-							if (ASD < -250)
+							if (currentAngle < -250)
 								carScript.direksiyon = 0.7f;
-							if (ASD < -270)
+							if (currentAngle < -270)
 								carScript.direksiyon = 0.75f;
-							if (ASD < -290)
+							if (currentAngle < -290)
 								carScript.direksiyon = 0.8f;
-							if (ASD < -310)
+							if (currentAngle < -310)
 								carScript.direksiyon = 0.85f;
-							if (ASD < -330)
+							if (currentAngle < -330)
 								carScript.direksiyon = 0.9f;
-							if (ASD < -350)
+							if (currentAngle < -350)
 								carScript.direksiyon = 0.95f;
-							if (ASD < -370)
+							if (currentAngle < -370)
 								carScript.direksiyon = 1;
 							if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
 								wheelBeingHeld = false;
@@ -203,103 +203,103 @@ public class multiTouch : MonoBehaviour {
 					
 					if(!Mathf.Approximately(0,wheelAngle)){
 						
-						var deltaAngle2 = wheelFreeSpeed*Time.deltaTime;                   				 
+						var returnStep = wheelFreeSpeed*Time.deltaTime;                   				 
 						
-						ASD = GetAngle();
-							if (ASD == 0)
+						currentAngle = GetAngle();
+							if (currentAngle == 0)
 								carScript.direksiyon = 0f;   
-							if (ASD < 10)
+							if (currentAngle < 10)
 								carScript.direksiyon = 0f;
-							if (ASD > 0)
+							if (currentAngle > 0)
 								carScript.direksiyon = 0f;
-							if (ASD > -10)
+							if (currentAngle > -10)
 								carScript.direksiyon = 0f;
-							if (ASD > 10)
+							if (currentAngle > 10)
 								carScript.direksiyon = -0.1f;
-							if (ASD > 30)
+							if (currentAngle > 30)
 								carScript.direksiyon = -0.15f;
-							if (ASD > 50)
+							if (currentAngle > 50)
 								carScript.direksiyon = -0.2f;
-							if (ASD > 70)
+							if (currentAngle > 70)
 								carScript.direksiyon = -0.25f;
-							if (ASD > 90)
+							if (currentAngle > 90)
 								carScript.direksiyon = -0.3f;
-							if (ASD > 110)
+							if (currentAngle > 110)
 								carScript.direksiyon = -0.35f;
-							if (ASD > 130)
+							if (currentAngle > 130)
 								carScript.direksiyon = -0.4f;
-							if (ASD > 150)
+							if (currentAngle > 150)
 								carScript.direksiyon = -0.45f;
-							if (ASD > 170)
+							if (currentAngle > 170)
 								carScript.direksiyon = -0.5f;
-							if (ASD > 190)
+							if (currentAngle > 190)
 								carScript.direksiyon = -0.55f;
-							if (ASD > 210)
+							if (currentAngle > 210)
 								carScript.direksiyon = -0.6f;
-							if (ASD > 230)
+							if (currentAngle > 230)
 								carScript.direksiyon = -0.65f;
-							if (ASD > 250)
+							if (currentAngle > 250)
 								carScript.direksiyon = -0.7f;
-							if (ASD > 270)
+							if (currentAngle > 270)
 								carScript.direksiyon = -0.75f;
-							if (ASD > 290)
+							if (currentAngle > 290)
 								carScript.direksiyon = -0.8f;
-							if (ASD > 310)
+							if (currentAngle > 310)
 								carScript.direksiyon = -0.85f;
-							if (ASD > 330)
+							if (currentAngle > 330)
 								carScript.direksiyon = -0.9f;
-							if (ASD > 350)
+							if (currentAngle > 350)
 								carScript.direksiyon = -0.95f;
-							if (ASD > 370)
+							if (currentAngle > 370)
 								carScript.direksiyon = -1;
-							if (ASD < -10)
+							if (currentAngle < -10)
 								carScript.direksiyon = 0.1f;
-							if (ASD < -30)
+							if (currentAngle < -30)
 								carScript.direksiyon = 0.15f;
-							if (ASD < -50)
+							if (currentAngle < -50)
 								carScript.direksiyon = 0.2f;
-							if (ASD < -70)
+							if (currentAngle < -70)
 								carScript.direksiyon = 0.25f;
-							if (ASD < -90)
+							if (currentAngle < -90)
 								carScript.direksiyon = 0.3f;
-							if (ASD < -110)
+							if (currentAngle < -110)
 								carScript.direksiyon = 0.35f;
-							if (ASD < -130)
+							if (currentAngle < -130)
 								carScript.direksiyon = 0.4f;
-							if (ASD < -150)
+							if (currentAngle < -150)
 								carScript.direksiyon = 0.45f;
-							if (ASD < -170)
+							if (currentAngle < -170)
 								carScript.direksiyon = 0.5f;
-							if (ASD < -190)
+							if (currentAngle < -190)
 								carScript.direksiyon = 0.55f;
-							if (ASD < -210)
+							if (currentAngle < -210)
 								carScript.direksiyon = 0.6f;
-							if (ASD < -230)
+							if (currentAngle < -230)
 								carScript.direksiyon = 0.65f;
-							if (ASD < -250)
+							if (currentAngle < -250)
 								carScript.direksiyon = 0.7f;
-							if (ASD < -270)
+							if (currentAngle < -270)
 								carScript.direksiyon = 0.75f;
-							if (ASD < -290)
+							if (currentAngle < -290)
 								carScript.direksiyon = 0.8f;
-							if (ASD < -310)
+							if (currentAngle < -310)
 								carScript.direksiyon = 0.85f;
-							if (ASD < -330)
+							if (currentAngle < -330)
 								carScript.direksiyon = 0.9f;
-							if (ASD < -350)
+							if (currentAngle < -350)
 								carScript.direksiyon = 0.95f;
-							if (ASD < -370)
+							if (currentAngle < -370)
 								carScript.direksiyon = 1;
 						
 						
 						
-						if(Mathf.Abs(deltaAngle2) > Mathf.Abs(wheelAngle)){
+						if(Mathf.Abs(returnStep) > Mathf.Abs(wheelAngle)){
 							wheelAngle = 0;
 						}
 						else if(wheelAngle > 0)
-							wheelAngle -= deltaAngle2;
+							wheelAngle -= returnStep;
 						else
-							wheelAngle += deltaAngle2;							
+							wheelAngle += returnStep;							
 						
 					}					
 				}
