@@ -15,11 +15,11 @@ public class multiTouch : MonoBehaviour {
 	private Vector2 wheelCenter;
 	private float wheelTempAngle;
 	private int touchId = -1;
-	private int touchId2 = 1;
-	private int touchId3 = 2;
-	private int touchId4 = 3;
-	private int touchId5 = 4;
-	private int touchId6 = 5;
+	private int gazTouchId = 1;
+	private int frenTouchId = 2;
+	private int vitesDTouchId = 3;
+	private int vitesRTouchId = 4;
+	private int kameraTouchId = 5;
 	private carScript carScript;
 	private EndStateControl endstate;
 	private collision_detect col_det;
@@ -312,7 +312,7 @@ public class multiTouch : MonoBehaviour {
 
 	if(gazDurumu == true && EndStateControl.EndGameState == false && gazDurumu == true && collision_detect.gameOverKontrol == false){
 		foreach(Touch b in Input.touches){
-                    	if( b.fingerId == touchId2 ){		
+                    	if( b.fingerId == gazTouchId ){		
 							if(vitesDurumu == false)
 								carScript.motorInput = 1;
 							else if(vitesDurumu == true)
@@ -329,13 +329,13 @@ public class multiTouch : MonoBehaviour {
 					foreach(Touch b in Input.touches){				
 					if(b.phase == TouchPhase.Began && gazPedali.HitTest(b.position)){
 						gazDurumu = true;
-								touchId2 = b.fingerId;
+								gazTouchId = b.fingerId;
 							}						
 							}
 						}
 	if(frenDurumu == true){	
 		foreach(Touch c in Input.touches){
-			if(c.fingerId == touchId3){
+			if(c.fingerId == frenTouchId){
 			carScript.fren =35;			
 				if(c.phase == TouchPhase.Ended || c.phase == TouchPhase.Canceled && frenPedali.HitTest(c.position)){
 					carScript.fren = 0;
@@ -348,7 +348,7 @@ else{
 		foreach(Touch c in Input.touches){	
 			if(c.phase == TouchPhase.Began && frenPedali.HitTest(c.position)){
 				frenDurumu = true;
-				touchId3 = c.fingerId;
+				frenTouchId = c.fingerId;
 			}
 		}
 
@@ -363,7 +363,7 @@ else{
 	
 	if(vitesKontrol == true && vitesR.enabled == false){
 		foreach(Touch d in Input.touches){
-			if(d.fingerId == touchId4){
+			if(d.fingerId == vitesDTouchId){
 			vitesR.enabled=true;
 			vitesD.enabled=false;
 			vitesDurumu = true;
@@ -376,7 +376,7 @@ else{
 	else if(vites3 == true){
 	foreach(Touch d in Input.touches){
 		if(d.phase == TouchPhase.Began && vitesD.HitTest(d.position)){
-		touchId4 =d.fingerId;
+		vitesDTouchId =d.fingerId;
 		vitesKontrol=true;
 		}
 	}
@@ -386,7 +386,7 @@ else{
 	
 	if(vitesKontrol2 == true && vitesD.enabled == false){
 		foreach(Touch e in Input.touches){
-			if(e.fingerId == touchId5){
+			if(e.fingerId == vitesRTouchId){
 			vitesR.enabled=false;
 			vitesD.enabled=true;
 			vitesDurumu = false;
@@ -398,7 +398,7 @@ else{
 	else if(vites3 == false){
 	foreach(Touch e in Input.touches){
 		if(e.phase == TouchPhase.Began && vitesR.HitTest(e.position)){
-		touchId5 =e.fingerId;
+		vitesRTouchId =e.fingerId;
 			vitesKontrol2=true;
 		}
 	}
@@ -408,7 +408,7 @@ else{
 	
 	if(kameraKontrol == true){
 		foreach(Touch f in Input.touches){
-			if(f.fingerId == touchId6){
+			if(f.fingerId == kameraTouchId){
 			if(kamera_on.enabled == true){
 			kamera_arka.enabled =true;
 			kamera_on.enabled = false;
@@ -424,7 +424,7 @@ else{
 	else{
 	foreach(Touch f in Input.touches){
 		if(f.phase == TouchPhase.Began && kamera2.HitTest(f.position)){
-		touchId6 =f.fingerId;
+		kameraTouchId =f.fingerId;
 		kameraKontrol=true;
 		}
 	}
