@@ -37,7 +37,7 @@ public class multiTouch : MonoBehaviour {
 	private bool vitesDurumu;
 	private bool vitesKontrol;
 	private bool vitesKontrol2;
-	private bool vites3 = true;
+	private bool inDrive = true;
 	private bool kameraKontrol;
 	private float currentAngle;
    
@@ -368,12 +368,12 @@ else{
 			vitesD.enabled=false;
 			vitesDurumu = true;
 			vitesKontrol=false;
-			vites3=false;
+			inDrive=false;
 				
 			}
 			}
 		}
-	else if(vites3 == true){
+	else if(inDrive == true){
 	foreach(Touch d in Input.touches){
 		if(d.phase == TouchPhase.Began && vitesD.HitTest(d.position)){
 		vitesDTouchId =d.fingerId;
@@ -391,11 +391,11 @@ else{
 			vitesD.enabled=true;
 			vitesDurumu = false;
 			vitesKontrol2=false;
-			vites3=true;
+			inDrive=true;
 			}
 			}
 		}
-	else if(vites3 == false){
+	else if(inDrive == false){
 	foreach(Touch e in Input.touches){
 		if(e.phase == TouchPhase.Began && vitesR.HitTest(e.position)){
 		vitesRTouchId =e.fingerId;
