@@ -15,11 +15,11 @@ public class multiTouch : MonoBehaviour {
 	private Vector2 wheelCenter;
 	private float wheelTempAngle;
 	private int touchId = -1;
-	private int touchId2 = 1;
-	private int touchId3 = 2;
-	private int touchId4 = 3;
-	private int touchId5 = 4;
-	private int touchId6 = 5;
+	private int gazTouchId = 1;
+	private int frenTouchId = 2;
+	private int vitesDTouchId = 3;
+	private int vitesRTouchId = 4;
+	private int kameraTouchId = 5;
 	private carScript carScript;
 	private EndStateControl endstate;
 	private collision_detect col_det;
@@ -37,9 +37,9 @@ public class multiTouch : MonoBehaviour {
 	private bool vitesDurumu;
 	private bool vitesKontrol;
 	private bool vitesKontrol2;
-	private bool vites3 = true;
+	private bool inDrive = true;
 	private bool kameraKontrol;
-	private float ASD;
+	private float currentAngle;
    
     void Start () {
 		ShowGUI = true;
@@ -82,88 +82,88 @@ public class multiTouch : MonoBehaviour {
                     	foreach(Touch t in Input.touches){
                     	if( t.fingerId == touchId ){
 							touchPosition = t.position;									
-							ASD = GetAngle();
-							if (ASD == 0)
+							currentAngle = GetAngle();
+							if (currentAngle == 0)
 								carScript.direksiyon = 0f;   
-							if (ASD > 0)
+							if (currentAngle > 0)
 								carScript.direksiyon = 0f;
-							if (ASD < 10)
+							if (currentAngle < 10)
 								carScript.direksiyon = 0f;
-							if (ASD > 10)
+							if (currentAngle > 10)
 								carScript.direksiyon = -0.1f;
-							if (ASD > 30)
+							if (currentAngle > 30)
 								carScript.direksiyon = -0.15f;
-							if (ASD > 50)
+							if (currentAngle > 50)
 								carScript.direksiyon = -0.2f;
-							if (ASD > 70)
+							if (currentAngle > 70)
 								carScript.direksiyon = -0.25f;
-							if (ASD > 90)
+							if (currentAngle > 90)
 								carScript.direksiyon = -0.3f;
-							if (ASD > 110)
+							if (currentAngle > 110)
 								carScript.direksiyon = -0.35f;
-							if (ASD > 130)
+							if (currentAngle > 130)
 								carScript.direksiyon = -0.4f;
-							if (ASD > 150)
+							if (currentAngle > 150)
 								carScript.direksiyon = -0.45f;
-							if (ASD > 170)
+							if (currentAngle > 170)
 								carScript.direksiyon = -0.5f;
-							if (ASD > 190)
+							if (currentAngle > 190)
 								carScript.direksiyon = -0.55f;
-							if (ASD > 210)
+							if (currentAngle > 210)
 								carScript.direksiyon = -0.6f;
-							if (ASD > 230)
+							if (currentAngle > 230)
 								carScript.direksiyon = -0.65f;
-							if (ASD > 250)
+							if (currentAngle > 250)
 								carScript.direksiyon = -0.7f;
-							if (ASD > 270)
+							if (currentAngle > 270)
 								carScript.direksiyon = -0.75f;
-							if (ASD > 290)
+							if (currentAngle > 290)
 								carScript.direksiyon = -0.8f;
-							if (ASD > 310)
+							if (currentAngle > 310)
 								carScript.direksiyon = -0.85f;
-							if (ASD > 330)
+							if (currentAngle > 330)
 								carScript.direksiyon = -0.9f;
-							if (ASD > 350)
+							if (currentAngle > 350)
 								carScript.direksiyon = -0.95f;
-							if (ASD > 370)
+							if (currentAngle > 370)
 								carScript.direksiyon = -1;
-							if (ASD < -10)
+							if (currentAngle < -10)
 								carScript.direksiyon = 0.1f;
-							if (ASD < -30)
+							if (currentAngle < -30)
 								carScript.direksiyon = 0.15f;
-							if (ASD < -50)
+							if (currentAngle < -50)
 								carScript.direksiyon = 0.2f;
-							if (ASD < -70)
+							if (currentAngle < -70)
 								carScript.direksiyon = 0.25f;
-							if (ASD < -90)
+							if (currentAngle < -90)
 								carScript.direksiyon = 0.3f;
-							if (ASD < -110)
+							if (currentAngle < -110)
 								carScript.direksiyon = 0.35f;
-							if (ASD < -130)
+							if (currentAngle < -130)
 								carScript.direksiyon = 0.4f;
-							if (ASD < -150)
+							if (currentAngle < -150)
 								carScript.direksiyon = 0.45f;
-							if (ASD < -170)
+							if (currentAngle < -170)
 								carScript.direksiyon = 0.5f;
-							if (ASD < -190)
+							if (currentAngle < -190)
 								carScript.direksiyon = 0.55f;
-							if (ASD < -210)
+							if (currentAngle < -210)
 								carScript.direksiyon = 0.6f;
-							if (ASD < -230)
+							if (currentAngle < -230)
 								carScript.direksiyon = 0.65f;
-							if (ASD < -250)
+							if (currentAngle < -250)
 								carScript.direksiyon = 0.7f;
-							if (ASD < -270)
+							if (currentAngle < -270)
 								carScript.direksiyon = 0.75f;
-							if (ASD < -290)
+							if (currentAngle < -290)
 								carScript.direksiyon = 0.8f;
-							if (ASD < -310)
+							if (currentAngle < -310)
 								carScript.direksiyon = 0.85f;
-							if (ASD < -330)
+							if (currentAngle < -330)
 								carScript.direksiyon = 0.9f;
-							if (ASD < -350)
+							if (currentAngle < -350)
 								carScript.direksiyon = 0.95f;
-							if (ASD < -370)
+							if (currentAngle < -370)
 								carScript.direksiyon = 1;
 							if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
 								wheelBeingHeld = false;
@@ -203,103 +203,103 @@ public class multiTouch : MonoBehaviour {
 					
 					if(!Mathf.Approximately(0,wheelAngle)){
 						
-						var deltaAngle2 = wheelFreeSpeed*Time.deltaTime;                   				 
+						var returnStep = wheelFreeSpeed*Time.deltaTime;                   				 
 						
-						ASD = GetAngle();
-							if (ASD == 0)
+						currentAngle = GetAngle();
+							if (currentAngle == 0)
 								carScript.direksiyon = 0f;   
-							if (ASD < 10)
+							if (currentAngle < 10)
 								carScript.direksiyon = 0f;
-							if (ASD > 0)
+							if (currentAngle > 0)
 								carScript.direksiyon = 0f;
-							if (ASD > -10)
+							if (currentAngle > -10)
 								carScript.direksiyon = 0f;
-							if (ASD > 10)
+							if (currentAngle > 10)
 								carScript.direksiyon = -0.1f;
-							if (ASD > 30)
+							if (currentAngle > 30)
 								carScript.direksiyon = -0.15f;
-							if (ASD > 50)
+							if (currentAngle > 50)
 								carScript.direksiyon = -0.2f;
-							if (ASD > 70)
+							if (currentAngle > 70)
 								carScript.direksiyon = -0.25f;
-							if (ASD > 90)
+							if (currentAngle > 90)
 								carScript.direksiyon = -0.3f;
-							if (ASD > 110)
+							if (currentAngle > 110)
 								carScript.direksiyon = -0.35f;
-							if (ASD > 130)
+							if (currentAngle > 130)
 								carScript.direksiyon = -0.4f;
-							if (ASD > 150)
+							if (currentAngle > 150)
 								carScript.direksiyon = -0.45f;
-							if (ASD > 170)
+							if (currentAngle > 170)
 								carScript.direksiyon = -0.5f;
-							if (ASD > 190)
+							if (currentAngle > 190)
 								carScript.direksiyon = -0.55f;
-							if (ASD > 210)
+							if (currentAngle > 210)
 								carScript.direksiyon = -0.6f;
-							if (ASD > 230)
+							if (currentAngle > 230)
 								carScript.direksiyon = -0.65f;
-							if (ASD > 250)
+							if (currentAngle > 250)
 								carScript.direksiyon = -0.7f;
-							if (ASD > 270)
+							if (currentAngle > 270)
 								carScript.direksiyon = -0.75f;
-							if (ASD > 290)
+							if (currentAngle > 290)
 								carScript.direksiyon = -0.8f;
-							if (ASD > 310)
+							if (currentAngle > 310)
 								carScript.direksiyon = -0.85f;
-							if (ASD > 330)
+							if (currentAngle > 330)
 								carScript.direksiyon = -0.9f;
-							if (ASD > 350)
+							if (currentAngle > 350)
 								carScript.direksiyon = -0.95f;
-							if (ASD > 370)
+							if (currentAngle > 370)
 								carScript.direksiyon = -1;
-							if (ASD < -10)
+							if (currentAngle < -10)
 								carScript.direksiyon = 0.1f;
-							if (ASD < -30)
+							if (currentAngle < -30)
 								carScript.direksiyon = 0.15f;
-							if (ASD < -50)
+							if (currentAngle < -50)
 								carScript.direksiyon = 0.2f;
-							if (ASD < -70)
+							if (currentAngle < -70)
 								carScript.direksiyon = 0.25f;
-							if (ASD < -90)
+							if (currentAngle < -90)
 								carScript.direksiyon = 0.3f;
-							if (ASD < -110)
+							if (currentAngle < -110)
 								carScript.direksiyon = 0.35f;
-							if (ASD < -130)
+							if (currentAngle < -130)
 								carScript.direksiyon = 0.4f;
-							if (ASD < -150)
+							if (currentAngle < -150)
 								carScript.direksiyon = 0.45f;
-							if (ASD < -170)
+							if (currentAngle < -170)
 								carScript.direksiyon = 0.5f;
-							if (ASD < -190)
+							if (currentAngle < -190)
 								carScript.direksiyon = 0.55f;
-							if (ASD < -210)
+							if (currentAngle < -210)
 								carScript.direksiyon = 0.6f;
-							if (ASD < -230)
+							if (currentAngle < -230)
 								carScript.direksiyon = 0.65f;
-							if (ASD < -250)
+							if (currentAngle < -250)
 								carScript.direksiyon = 0.7f;
-							if (ASD < -270)
+							if (currentAngle < -270)
 								carScript.direksiyon = 0.75f;
-							if (ASD < -290)
+							if (currentAngle < -290)
 								carScript.direksiyon = 0.8f;
-							if (ASD < -310)
+							if (currentAngle < -310)
 								carScript.direksiyon = 0.85f;
-							if (ASD < -330)
+							if (currentAngle < -330)
 								carScript.direksiyon = 0.9f;
-							if (ASD < -350)
+							if (currentAngle < -350)
 								carScript.direksiyon = 0.95f;
-							if (ASD < -370)
+							if (currentAngle < -370)
 								carScript.direksiyon = 1;
 						
 						
 						
-						if(Mathf.Abs(deltaAngle2) > Mathf.Abs(wheelAngle)){
+						if(Mathf.Abs(returnStep) > Mathf.Abs(wheelAngle)){
 							wheelAngle = 0;
 						}
 						else if(wheelAngle > 0)
-							wheelAngle -= deltaAngle2;
+							wheelAngle -= returnStep;
 						else
-							wheelAngle += deltaAngle2;							
+							wheelAngle += returnStep;							
 						
 					}					
 				}
@@ -312,7 +312,7 @@ public class multiTouch : MonoBehaviour {
 
 	if(gazDurumu == true && EndStateControl.EndGameState == false && gazDurumu == true && collision_detect.gameOverKontrol == false){
 		foreach(Touch b in Input.touches){
-                    	if( b.fingerId == touchId2 ){		
+                    	if( b.fingerId == gazTouchId ){		
 							if(vitesDurumu == false)
 								carScript.motorInput = 1;
 							else if(vitesDurumu == true)
@@ -329,13 +329,13 @@ public class multiTouch : MonoBehaviour {
 					foreach(Touch b in Input.touches){				
 					if(b.phase == TouchPhase.Began && gazPedali.HitTest(b.position)){
 						gazDurumu = true;
-								touchId2 = b.fingerId;
+								gazTouchId = b.fingerId;
 							}						
 							}
 						}
 	if(frenDurumu == true){	
 		foreach(Touch c in Input.touches){
-			if(c.fingerId == touchId3){
+			if(c.fingerId == frenTouchId){
 			carScript.fren =35;			
 				if(c.phase == TouchPhase.Ended || c.phase == TouchPhase.Canceled && frenPedali.HitTest(c.position)){
 					carScript.fren = 0;
@@ -348,7 +348,7 @@ else{
 		foreach(Touch c in Input.touches){	
 			if(c.phase == TouchPhase.Began && frenPedali.HitTest(c.position)){
 				frenDurumu = true;
-				touchId3 = c.fingerId;
+				frenTouchId = c.fingerId;
 			}
 		}
 
@@ -363,20 +363,20 @@ else{
 	
 	if(vitesKontrol == true && vitesR.enabled == false){
 		foreach(Touch d in Input.touches){
-			if(d.fingerId == touchId4){
+			if(d.fingerId == vitesDTouchId){
 			vitesR.enabled=true;
 			vitesD.enabled=false;
 			vitesDurumu = true;
 			vitesKontrol=false;
-			vites3=false;
+			inDrive=false;
 				
 			}
 			}
 		}
-	else if(vites3 == true){
+	else if(inDrive == true){
 	foreach(Touch d in Input.touches){
 		if(d.phase == TouchPhase.Began && vitesD.HitTest(d.position)){
-		touchId4 =d.fingerId;
+		vitesDTouchId =d.fingerId;
 		vitesKontrol=true;
 		}
 	}
@@ -386,19 +386,19 @@ else{
 	
 	if(vitesKontrol2 == true && vitesD.enabled == false){
 		foreach(Touch e in Input.touches){
-			if(e.fingerId == touchId5){
+			if(e.fingerId == vitesRTouchId){
 			vitesR.enabled=false;
 			vitesD.enabled=true;
 			vitesDurumu = false;
 			vitesKontrol2=false;
-			vites3=true;
+			inDrive=true;
 			}
 			}
 		}
-	else if(vites3 == false){
+	else if(inDrive == false){
 	foreach(Touch e in Input.touches){
 		if(e.phase == TouchPhase.Began && vitesR.HitTest(e.position)){
-		touchId5 =e.fingerId;
+		vitesRTouchId =e.fingerId;
 			vitesKontrol2=true;
 		}
 	}
@@ -408,7 +408,7 @@ else{
 	
 	if(kameraKontrol == true){
 		foreach(Touch f in Input.touches){
-			if(f.fingerId == touchId6){
+			if(f.fingerId == kameraTouchId){
 			if(kamera_on.enabled == true){
 			kamera_arka.enabled =true;
 			kamera_on.enabled = false;
@@ -424,7 +424,7 @@ else{
 	else{
 	foreach(Touch f in Input.touches){
 		if(f.phase == TouchPhase.Began && kamera2.HitTest(f.position)){
-		touchId6 =f.fingerId;
+		kameraTouchId =f.fingerId;
 		kameraKontrol=true;
 		}
 	}
