@@ -25,17 +25,17 @@ public class ShowFps : MonoBehaviour
 
 	public virtual void OnDisable()
 	{
-		if ((bool)gui)
+		if (gui)
 			UnityEngine.Object.DestroyImmediate(gui.gameObject);
 	}
 
 	public virtual void Update()
 	{
 		frames++;
-		float num = Time.realtimeSinceStartup;
+		float now = Time.realtimeSinceStartup;
 		// The display object is only created once the first interval has passed, so nothing shows
 		// during the first second.
-		if (num > lastInterval + updateInterval)
+		if (now > lastInterval + updateInterval)
 		{
 			if (!gui)
 			{
@@ -48,12 +48,12 @@ public class ShowFps : MonoBehaviour
 				gui.pixelOffset = new Vector2(5f, 55f);
 			}
 			// For example, 60 frames over 1.0 s gives 60 FPS and 16.7 ms.
-			float num2 = (float)(frames / (num - lastInterval));
+			float fps = (float)(frames / (now - lastInterval));
 			// The floor keeps 0 FPS from dividing by zero.
-			float num3 = 1000f / Mathf.Max(num2, 1E-05f);
-			gui.text = num3.ToString("f1") + "ms " + num2.ToString("f2") + "FPS";
+			float msPerFrame = 1000f / Mathf.Max(fps, 1E-05f);
+			gui.text = msPerFrame.ToString("f1") + "ms " + fps.ToString("f2") + "FPS";
 			frames = 0;
-			lastInterval = num;
+			lastInterval = now;
 		}
 	}
 }
