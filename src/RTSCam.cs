@@ -62,11 +62,11 @@ public class RTSCam : MonoBehaviour
 		// of -20 sees the real tilt.
 		if (x > 180f)
 			x -= 360f;
-		Quaternion quaternion = Quaternion.Euler(0f, y, 0f) * Quaternion.Euler(0f, orbitSpeedY, 0f);
-		Quaternion quaternion2 = Quaternion.Euler(Mathf.Clamp(x + orbitSpeedX, minRotX, maxRotX), 0f, 0f);
+		Quaternion yaw = Quaternion.Euler(0f, y, 0f) * Quaternion.Euler(0f, orbitSpeedY, 0f);
+		Quaternion pitch = Quaternion.Euler(Mathf.Clamp(x + orbitSpeedX, minRotX, maxRotX), 0f, 0f);
 		// Rotating the parent orbits the camera around it, because the camera sits at local z =
 		// dist. A parent transform is required.
-		transform.parent.rotation = quaternion * quaternion2;
+		transform.parent.rotation = yaw * pitch;
 		dist += Time.deltaTime * zoomSpeed * 0.01f;
 		// dist stays negative, keeping the camera 3 to 15 units behind the pivot. Positive
 		// zoomSpeed moves it closer.
@@ -88,8 +88,8 @@ public class RTSCam : MonoBehaviour
 			OnMFDragging(dragInfo);
 			return;
 		}
-		orbitSpeedX = (float)(-dragInfo.delta.y) * rotXSpeedModifier;
-		orbitSpeedY = (float)dragInfo.delta.x * rotYSpeedModifier;
+		orbitSpeedX = -dragInfo.delta.y * rotXSpeedModifier;
+		orbitSpeedY = dragInfo.delta.x * rotYSpeedModifier;
 	}
 
 	public virtual void OnPinch(PinchInfo pinfo)
@@ -100,12 +100,12 @@ public class RTSCam : MonoBehaviour
 	public virtual void OnMFDragging(DragInfo dragInfo)
 	{
 		// Only the yaw is kept, so panning stays level whatever the pitch.
-		Quaternion quaternion = Quaternion.Euler(0f, transform.parent.rotation.eulerAngles.y, 0f);
+		Quaternion yaw = Quaternion.Euler(0f, transform.parent.rotation.eulerAngles.y, 0f);
 		// Translate works in local space, so the world direction is converted into the parent's
 		// frame first.
-		Vector3 vector = transform.parent.InverseTransformDirection(quaternion * Vector3.forward * (float)(-dragInfo.delta.y));
-		Vector3 vector2 = transform.parent.InverseTransformDirection(quaternion * Vector3.right * (float)(-dragInfo.delta.x));
-		transform.parent.Translate(vector * panSpeedModifier * Time.deltaTime);
-		transform.parent.Translate(vector2 * panSpeedModifier * Time.deltaTime);
+		Vector3 forwardMove = transform.parent.InverseTransformDirection(yaw * Vector3.forward * -dragInfo.delta.y);
+		Vector3 sideMove = transform.parent.InverseTransformDirection(yaw * Vector3.right * -dragInfo.delta.x);
+		transform.parent.Translate(forwardMove * panSpeedModifier * Time.deltaTime);
+		transform.parent.Translate(sideMove * panSpeedModifier * Time.deltaTime);
 	}
 }
