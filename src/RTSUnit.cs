@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 using UnityScript.Lang;
 
 [System.Serializable]
@@ -27,7 +26,7 @@ public class RTSUnit : MonoBehaviour
                 SearchPath(hit.point + new Vector3(0, agentHeight/2, 0));
             }
         }
-        if ((((CollectionBase)(path)).Count > 0))
+        if (path.Count > 0)
         {
             var target = ((Vector3)(path[0]));
             var aim = (target - transform.position);
@@ -59,12 +58,12 @@ public class RTSUnit : MonoBehaviour
  
     public virtual void OnDrawGizmos()
     {
-        if ((showGizmo && (path != null) && (((CollectionBase)(path)).Count > 0)))
+        if ((showGizmo && (path != null) && (path.Count > 0)))
         {
             Gizmos.color = gizmoColor;
             Gizmos.DrawLine(transform.position, ((Vector3)(path[0])));
             int i = 1;
-            for (; i < ((CollectionBase)(path)).Count; i++)
+            for (; i < path.Count; i++)
                 Gizmos.DrawLine((Vector3)(path[(i - 1)]), ((Vector3)(path[i])));
         }
     }
