@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 using Array = UnityScript.Lang.Array;
 
 /// <summary>
@@ -22,7 +19,7 @@ public class ChaseTransform : MonoBehaviour
 	private float gridSize;
 
 	private Vector3 lastMousePos;
-	private bool searching = default(bool);
+	private bool searching;
 
 	public Transform target;
 	public float chaseDistance = float.PositiveInfinity;
@@ -107,7 +104,7 @@ public class ChaseTransform : MonoBehaviour
 	public virtual void OnDrawGizmos()
 	{
 		if (showGizmo)
-			if (!RuntimeServices.EqualityOperator(this.path, null))
+			if (this.path != null)
 				if (this.path.Count > 0)
 			{
 				Gizmos.color = this.gizmoColor;
