@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 using Array = UnityScript.Lang.Array;
 
 /// <summary>
@@ -40,7 +37,7 @@ public class Patrol : MonoBehaviour
 	public virtual IEnumerator DelayStart()
 	{
 		yield return null;
-		if (!RuntimeServices.EqualityOperator(this.waypoints, null))
+		if (this.waypoints != null)
 			if (this.waypoints.Length > 0)
 			SearchPath(waypoints[currentWP].position);
 	}
@@ -108,7 +105,7 @@ public class Patrol : MonoBehaviour
 	public virtual void OnDrawGizmos()
 	{
 		if (showGizmo)
-			if (!RuntimeServices.EqualityOperator(this.path, null))
+			if (this.path != null)
 				if (this.path.Count > 0)
 			{
 				Gizmos.color = this.gizmoColor;
