@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 using Array = UnityScript.Lang.Array;
 
 /// <summary>
@@ -50,7 +47,7 @@ public class PatrolChase : MonoBehaviour
 	public virtual IEnumerator DelayStart()
 	{
 		yield return null;
-		if (!RuntimeServices.EqualityOperator(this.waypoints, null))
+		if (this.waypoints != null)
 			if (this.waypoints.Length > 0)
 			SearchPath(waypoints[currentWP].position);
 	}
@@ -86,10 +83,10 @@ public class PatrolChase : MonoBehaviour
 		{
 			// The walkable layers are ignored by the linecast. A collider on any other layer
 			// between the two points counts as blocking sight.
-			int targetsOnly = NodeGeneratorJS.nodeGenerator.walkableLayer.value;
+			int walkableLayers = NodeGeneratorJS.nodeGenerator.walkableLayer.value;
 			// A clear line starts a chase. A blocked line, or leaving chaseRange, drops back to
 			// patrol through ResumePatrol.
-			if (!Physics.Linecast(transform.position, target.position, ~targetsOnly) )
+			if (!Physics.Linecast(transform.position, target.position, ~walkableLayers) )
 			{
 				if (state != _State.Chasing)
 					state = _State.Chasing;
@@ -132,7 +129,7 @@ public class PatrolChase : MonoBehaviour
 	/// </summary>
 	public virtual void ResumePatrol()
 	{
-		if (!RuntimeServices.EqualityOperator(this.waypoints, null) && this.waypoints.Length > 0)
+		if (this.waypoints != null && this.waypoints.Length > 0)
 			SearchPath(waypoints[currentWP].position);
 	}
 	
@@ -173,7 +170,7 @@ public class PatrolChase : MonoBehaviour
 	public virtual void OnDrawGizmos()
 	{
 		if (showGizmo) {
-			if (!RuntimeServices.EqualityOperator(this.path, null))
+			if (this.path != null)
 				if (this.path.Count > 0)
 			{
 				Gizmos.color = this.gizmoColor;
