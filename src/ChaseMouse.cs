@@ -89,7 +89,7 @@ public class ChaseMouse : MonoBehaviour
 
     public virtual void OnDrawGizmos()
     {   
-        if(showGizmo && !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(path, null)) && path.Count > 0)
+        if(showGizmo && path != null && path.Count > 0)
         {
             Gizmos.color = gizmoColor;
             Gizmos.DrawLine(transform.position, (Vector3)path[0]);
