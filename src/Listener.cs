@@ -44,8 +44,8 @@ public class Listener : MonoBehaviour
 	{
 		// The start point is rebuilt from this event's delta. So it is the previous event's
 		// position, not where the drag began.
-		Vector3 vector = info.pos - info.delta;
-		Debug.Log("user is dragging on screen from " + vector + " to " + info.pos);
+		Vector3 previousPos = info.pos - info.delta;
+		Debug.Log("user is dragging on screen from " + previousPos + " to " + info.pos);
 	}
 
 	public virtual void OnDraggingStart(DragInfo info)
