@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Unity saves enum fields as integers, so renumbering these changes stored choices.
 /// </summary>

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// No member is 0, so an unset field names none. 3 equals 1 plus 2.
 /// </summary>

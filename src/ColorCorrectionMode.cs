@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Simple is 0, so an unset field defaults to Simple.
 /// </summary>

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Starts at 1, so an unset field holds 0, which names no member.
 /// </summary>

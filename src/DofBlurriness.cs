@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Values double as 1, 2 and 4, so 0 and 3 name no member.
 /// </summary>

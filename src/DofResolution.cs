@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Starts at 2, so 0 and 1 name no member, and an unset field is 0.
 /// </summary>

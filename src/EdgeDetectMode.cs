@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Stored as integers. TriangleDepthNormals is 0, so it is the default.
 /// </summary>

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Auto is 0, so an unset field means Auto rather than Off.
 /// </summary>

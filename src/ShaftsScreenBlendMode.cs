@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Numbered like BloomScreenBlendMode. Screen is 0, so it is the default.
 /// </summary>

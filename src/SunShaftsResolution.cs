@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Low is 0, so an unset field means Low.
 /// </summary>
