@@ -39,24 +39,14 @@ public class PathFinderJS : MonoBehaviour
 		{
 			if (NodeGeneratorJS.GetGraphType() == _GraphType.Line || NodeGeneratorJS.GetGraphType() == _GraphType.Grid)
 			{
-				object item = queue[0];
-				if (!(item is QueueItem))
-				{
-					item = RuntimeServices.Coerce(item, typeof(QueueItem));
-				}
-				QueueItem queueItem = (QueueItem)item;
+				QueueItem queueItem = (QueueItem)queue[0];
 				GetPathQueue(queueItem.startNode, queueItem.endNode, queueItem.startPoint, queueItem.endPoint, queueItem.callBackFunc);
 				queue.RemoveAt(0);
 			}
 			else if (NodeGeneratorJS.GetGraphType() == _GraphType.AGrid)
 			{
-				object item2 = queue[0];
-				if (!(item2 is QueueItem))
-				{
-					item2 = RuntimeServices.Coerce(item2, typeof(QueueItem));
-				}
-				QueueItem queueItem2 = (QueueItem)item2;
-				GetPathQueue(queueItem2.startANode, queueItem2.endANode, queueItem2.startPoint, queueItem2.endPoint, queueItem2.callBackFunc);
+				QueueItem queueItem = (QueueItem)queue[0];
+				GetPathQueue(queueItem.startANode, queueItem.endANode, queueItem.startPoint, queueItem.endPoint, queueItem.callBackFunc);
 				queue.RemoveAt(0);
 			}
 		}
@@ -205,12 +195,7 @@ public class PathFinderJS : MonoBehaviour
 			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(surroundingNodes);
 			while (enumerator.MoveNext())
 			{
-				object current = enumerator.Current;
-				if (!(current is Node))
-				{
-					current = RuntimeServices.Coerce(current, typeof(Node));
-				}
-				node = (Node)current;
+				node = (Node)enumerator.Current;
 				if (node.walkable)
 				{
 					float distance = Vector3.Distance(node.pos, point);
@@ -486,12 +471,7 @@ public class PathFinderJS : MonoBehaviour
 		nodes = (Array)startNodes;
 		for (int k = 0; k < nodes.length; k++)
 		{
-			object item = nodes[k];
-			if (!(item is Node))
-			{
-				item = RuntimeServices.Coerce(item, typeof(Node));
-			}
-			startNode = (Node)item;
+			startNode = (Node)nodes[k];
 			distance = Vector3.Distance(originPos, startNode.pos);
 			if (!(distance >= startDistance))
 			{
@@ -507,12 +487,7 @@ public class PathFinderJS : MonoBehaviour
 		nodes = (Array)endNodes;
 		for (int l = 0; l < nodes.length; l++)
 		{
-			object item2 = nodes[l];
-			if (!(item2 is Node))
-			{
-				item2 = RuntimeServices.Coerce(item2, typeof(Node));
-			}
-			endNode = (Node)item2;
+			endNode = (Node)nodes[l];
 			distance = Vector3.Distance(entryPos, endNode.pos);
 			if (!(distance >= endDistance))
 			{
@@ -530,12 +505,7 @@ public class PathFinderJS : MonoBehaviour
 		nodes = (Array)startNodesAgain;
 		for (int m = 0; m < nodes.length; m++)
 		{
-			object item3 = nodes[m];
-			if (!(item3 is Node))
-			{
-				item3 = RuntimeServices.Coerce(item3, typeof(Node));
-			}
-			startNode = (Node)item3;
+			startNode = (Node)nodes[m];
 			if (startNode.pos != entryPos)
 			{
 				distance = Vector3.Distance(exitPos, startNode.pos);
@@ -579,12 +549,7 @@ public class PathFinderJS : MonoBehaviour
 		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(source.sortedNeighbourNodes[targetIndex]);
 		while (enumerator.MoveNext())
 		{
-			object current = enumerator.Current;
-			if (!(current is Node))
-			{
-				current = RuntimeServices.Coerce(current, typeof(Node));
-			}
-			node = (Node)current;
+			node = (Node)enumerator.Current;
 			distance = Vector3.Distance(pos, node.pos);
 			UnityRuntimeServices.Update(enumerator, node);
 			if (!(distance >= nearestDistance))
@@ -729,12 +694,7 @@ public class PathFinderJS : MonoBehaviour
 				pathFound = false;
 				break;
 			}
-			object first = openList[0];
-			if (!(first is ANode))
-			{
-				first = RuntimeServices.Coerce(first, typeof(ANode));
-			}
-			currentANode = (ANode)first;
+			currentANode = (ANode)openList[0];
 			openList[0] = openList[openList.Count - 1];
 			openList.RemoveAt(openList.Count - 1);
 			openList = BinaryHeap.RemoveFromListA(openList, 0);
@@ -849,12 +809,7 @@ public class PathFinderJS : MonoBehaviour
 				pathFound = false;
 				break;
 			}
-			object first = openList[0];
-			if (!(first is Node))
-			{
-				first = RuntimeServices.Coerce(first, typeof(Node));
-			}
-			currentNode = (Node)first;
+			currentNode = (Node)openList[0];
 			openList[0] = openList[openList.Count - 1];
 			openList.RemoveAt(openList.Count - 1);
 			openList = BinaryHeap.RemoveFromList(openList, 0);
