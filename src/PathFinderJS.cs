@@ -208,7 +208,7 @@ public class PathFinderJS : MonoBehaviour
 					}
 				}
 			}
-			if (!RuntimeServices.EqualityOperator(result, null))
+			if (result != null)
 			{
 				return result;
 			}
@@ -538,7 +538,7 @@ public class PathFinderJS : MonoBehaviour
 		int i = 0;
 		for (i = 0; i < source.neighboursList.Length; i++)
 		{
-			if (RuntimeServices.EqualityOperator(source.neighboursList[i], target))
+			if (source.neighboursList[i] == target)
 			{
 				targetIndex = i;
 				break;
@@ -674,7 +674,7 @@ public class PathFinderJS : MonoBehaviour
 		BinaryHeap.ResetList();
 		ANode[] nodeGraphMacro = NodeGeneratorJS.GetNodeGraphA();
 		ANode currentANode = startANode;
-		while (!RuntimeServices.EqualityOperator(currentANode, endANode))
+		while (currentANode != endANode)
 		{
 			closeList.Add(currentANode);
 			currentANode.listState = _ListState.Close;
@@ -700,7 +700,7 @@ public class PathFinderJS : MonoBehaviour
 			openList = BinaryHeap.RemoveFromListA(openList, 0);
 			searchCounter++;
 			loopCounter++;
-			if (RuntimeServices.EqualityOperator(currentANode, endANode))
+			if (currentANode == endANode)
 			{
 				break;
 			}
@@ -716,16 +716,16 @@ public class PathFinderJS : MonoBehaviour
 		if (pathFound)
 		{
 			path.Add(endPos);
-			if (!RuntimeServices.EqualityOperator(currentANode.parent, null))
+			if (currentANode.parent != null)
 				path.Add(GetNearestNodeFromNeighbourANode(endPos, currentANode, currentANode.parent).pos);
-			while (!RuntimeServices.EqualityOperator(currentANode.parent, null))
+			while (currentANode.parent != null)
 			{
 				int previousID = currentANode.ID;
 				currentANode = currentANode.parent;
-				if (!RuntimeServices.EqualityOperator(currentANode.parent, null))
+				if (currentANode.parent != null)
 				{
 					Vector3[] aNodePath = GetShortestPathWithinANode((Vector3)path[path.Count - 1], currentANode, previousID, currentANode.parent.ID);
-					if (!RuntimeServices.EqualityOperator(aNodePath, null))
+					if (aNodePath != null)
 					{
 						for (int j = 0; j < aNodePath.Length; j++)
 						{
@@ -789,7 +789,7 @@ public class PathFinderJS : MonoBehaviour
 		BinaryHeap.ResetList();
 		ANode[] nodeGraphMacro = NodeGeneratorJS.GetNodeGraphA();
 		Node currentNode = start;
-		while (!RuntimeServices.EqualityOperator(currentNode, end))
+		while (currentNode != end)
 		{
 			closeList.Add(currentNode);
 			currentNode.listState = _ListState.Close;
@@ -815,7 +815,7 @@ public class PathFinderJS : MonoBehaviour
 			openList = BinaryHeap.RemoveFromList(openList, 0);
 			searchCounter++;
 			loopCounter++;
-			if (RuntimeServices.EqualityOperator(currentNode, end))
+			if (currentNode == end)
 			{
 				break;
 			}
@@ -830,7 +830,7 @@ public class PathFinderJS : MonoBehaviour
 		Array path = new Array();
 		if (pathFound)
 		{
-			while (!RuntimeServices.EqualityOperator(currentNode, null))
+			while (currentNode != null)
 			{
 				path.Add(currentNode.pos);
 				currentNode = currentNode.parent;
