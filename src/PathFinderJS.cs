@@ -1,5 +1,4 @@
 using System.Collections;
-using Boo.Lang;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
@@ -403,7 +402,7 @@ public class PathFinderJS : MonoBehaviour
 			bool blocked = false;
 			for (int i = 0; i < steps; i++)
 			{
-				Vector3 point = p1 + (p2 - p1) * ((float)i * 1f / (float)steps);
+				Vector3 point = p1 + (p2 - p1) * (i * 1f / steps);
 				if (NodeGeneratorJS.GetGraphType() == _GraphType.Grid)
 				{
 					if (!IsWithinWalkableArea(point))
@@ -599,13 +598,13 @@ public class PathFinderJS : MonoBehaviour
 		}
 		else if (NodeGeneratorJS.GetGraphType() == _GraphType.Grid)
 		{
-			Node startNode2 = GetNearestNode(startPoint);
-			Node endNode2 = GetNearestNode(endPoint);
-			if (startNode2.section != endNode2.section)
+			Node startNode = GetNearestNode(startPoint);
+			Node endNode = GetNearestNode(endPoint);
+			if (startNode.section != endNode.section)
 			{
 				if (pathFinder.searchToNearestCluster)
 				{
-					endNode2 = GetNearestNodeToCluster(endNode2, startNode2.section);
+					endNode = GetNearestNodeToCluster(endNode, startNode.section);
 				}
 				else
 				{
@@ -616,11 +615,11 @@ public class PathFinderJS : MonoBehaviour
 			}
 			if (!pathFinder.searching && !(pathFinder.thisFrameSearchedTime >= 0.01f))
 			{
-				pathFinder.StartCoroutine(pathFinder.Search(startNode2, endNode2, startPoint, endPoint, callBack));
+				pathFinder.StartCoroutine(pathFinder.Search(startNode, endNode, startPoint, endPoint, callBack));
 			}
 			else
 			{
-				queue.Add(new QueueItem(startNode2, endNode2, startPoint, endPoint, callBack));
+				queue.Add(new QueueItem(startNode, endNode, startPoint, endPoint, callBack));
 			}
 		}
 		else if (NodeGeneratorJS.GetGraphType() == _GraphType.AGrid)
@@ -872,7 +871,7 @@ public class PathFinderJS : MonoBehaviour
 	public virtual Array InvertArray(Array p)
 	{
 		Array inverted = new Array();
-		for (int i = p.Count - 1; i >= 0; i += -1)
+		for (int i = p.Count - 1; i >= 0; i--)
 		{
 			inverted.Add(p[i]);
 		}
@@ -886,11 +885,10 @@ public class PathFinderJS : MonoBehaviour
 		{
 			return;
 		}
-		Node[] nodes = NodeGeneratorJS.GetNodeGraph();
-		for (int i = 0; i < nodes.Length; i++)
+		for (int i = 0; i < nodeGraph.Length; i++)
 		{
-			nodes[i].listState = _ListState.Unassigned;
-			nodes[i].parent = null;
+			nodeGraph[i].listState = _ListState.Unassigned;
+			nodeGraph[i].parent = null;
 		}
 	}
 
@@ -900,11 +898,10 @@ public class PathFinderJS : MonoBehaviour
 		{
 			return;
 		}
-		ANode[] nodes = nodeGraphMacro;
-		for (int i = 0; i < nodes.Length; i++)
+		for (int i = 0; i < nodeGraphMacro.Length; i++)
 		{
-			nodes[i].listState = _ListState.Unassigned;
-			nodes[i].parent = null;
+			nodeGraphMacro[i].listState = _ListState.Unassigned;
+			nodeGraphMacro[i].parent = null;
 		}
 	}
 
