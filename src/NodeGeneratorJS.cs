@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 using Array = UnityScript.Lang.Array;
 
 [Serializable]
@@ -243,7 +240,7 @@ public class NodeGeneratorJS : MonoBehaviour
         if (showDebugMessage)
             Debug.Log("check collider, " + unwalkableCount + " node(s) is deem unwalkable. ");
 
-        var x2 = 0.0f;
+        var planarDistance = 0.0f;
 
         var distance = 0.0f;
         // This is a threshold on the planar distance between cell centres. With gridSize 1,
@@ -325,21 +322,21 @@ public class NodeGeneratorJS : MonoBehaviour
                     if (ONode != null && ONode.walkable)
                     {
                         if (gridOrientation == _Orientation.XZ)
-                            x2 = GetHorizontalDistance(this.nodeGraph[i].pos, ONode.pos);
+                            planarDistance = GetHorizontalDistance(this.nodeGraph[i].pos, ONode.pos);
                         else if (gridOrientation == _Orientation.XY)
-                            x2 = GetVerticalXYDistance(this.nodeGraph[i].pos, ONode.pos);
+                            planarDistance = GetVerticalXYDistance(this.nodeGraph[i].pos, ONode.pos);
 
                         // A link needs all three conditions: planar distance under the threshold,
                         // no walkable-layer geometry between the two centres, and a slope of at
                         // most maxSlope degrees in either direction.
-                        if (x2 < distance &&
+                        if (planarDistance < distance &&
                             !Physics.Linecast(this.nodeGraph[i].pos, ONode.pos, walkableLayer.value) &&
                             Mathf.Abs(this.GetSlope(this.nodeGraph[i].pos, ONode.pos)) <= this.maxSlope)
                         {
                             tempNeighbour.Push(ONode);
                             // Cost is the planar distance, so a change in height adds nothing to
                             // it.
-                            tempCost.Push(x2);
+                            tempCost.Push(planarDistance);
                         }
                     }
 
@@ -551,20 +548,20 @@ public class NodeGeneratorJS : MonoBehaviour
 
         nodeGraphMacro = (ANode[])tempList.ToBuiltin(typeof(ANode));
 
-        foreach (ANode ANode in nodeGraphMacro)
+        foreach (ANode aNode in nodeGraphMacro)
         {
             var tempNeigh = new Array();
             var neighNodeList = new Array();
-            var testCenter = new Array();
+            var edgeNodes = new Array();
 
             // Only links that leave this block count. Each node records the blocks it touches, and
             // the block gathers its border nodes and neighbour blocks without duplicates.
-            foreach (Node n in ANode.allNodesList)
+            foreach (Node n in aNode.allNodesList)
             {
-                ANode.pos += n.pos;
+                aNode.pos += n.pos;
                 foreach (Node n1 in n.neighbourNode)
                 {
-                    if (n1.aNodeID != ANode.ID)
+                    if (n1.aNodeID != aNode.ID)
                     {
                         if (!DoesArrayContainsElement(n.neighbourANodeID, n1.aNodeID))
                             n.neighbourANodeID.Add(n1.aNodeID);
@@ -669,18 +666,18 @@ public class NodeGeneratorJS : MonoBehaviour
                 // here. That makes sortedNeighbourNodes line up index for index with
                 // neighboursList.
                 if (temp.Count > 0)
-                    testCenter.Add(temp);
+                    edgeNodes.Add(temp);
             }
 
             // pos was summed over all cells, so this gives the centroid. Cells at (0.5, 0.5) and
             // (1.5, 0.5) give (1, 0.5).
-            ANode.pos = ANode.pos/ANode.allNodesList.Length;
-            ANode.neighboursList = (ANode[])tempNeigh.ToBuiltin(typeof(ANode));
+            aNode.pos = aNode.pos/aNode.allNodesList.Length;
+            aNode.neighboursList = (ANode[])tempNeigh.ToBuiltin(typeof(ANode));
 
-            foreach (Array n in testCenter)
+            foreach (Array n in edgeNodes)
             {
                 var arr = (Node[])n.ToBuiltin(typeof(Node));
-                ANode.sortedNeighbourNodes.Add(arr);
+                aNode.sortedNeighbourNodes.Add(arr);
             }
 
             var maxX = float.NegativeInfinity;
@@ -691,9 +688,9 @@ public class NodeGeneratorJS : MonoBehaviour
             var minY = float.PositiveInfinity;
 
 
-            for (var i = 0; i < ANode.allNodesList.Length; i++)
+            for (var i = 0; i < aNode.allNodesList.Length; i++)
             {
-                var node = ANode.allNodesList[i];
+                var node = aNode.allNodesList[i];
                 if (gridOrientation == _Orientation.XZ)
                 {
                     if (node.pos.x > maxX)
@@ -719,15 +716,15 @@ public class NodeGeneratorJS : MonoBehaviour
             }
             // Positions are cell centres, so one cell is added to the span. Centres from 0.5 to
             // 3.5 with gridSize 1 give a width of 4.
-            ANode.width = maxX - minX + gridSize;
+            aNode.width = maxX - minX + gridSize;
             if (gridOrientation == _Orientation.XZ)
-                ANode.length = maxZ - minZ + gridSize;
+                aNode.length = maxZ - minZ + gridSize;
             else if (gridOrientation == _Orientation.XY)
-                ANode.length = maxY - minY + gridSize;
+                aNode.length = maxY - minY + gridSize;
 
             // The cell list is dropped once size and links are taken; the block keeps only the
             // data gathered above.
-            ANode.allNodesList = null;
+            aNode.allNodesList = null;
         }
 
         if (showDebugMessage)
