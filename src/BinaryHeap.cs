@@ -26,9 +26,9 @@ public class BinaryHeap : MonoBehaviour
         while ((pos > 0))
         {
             var parentPos = ((pos - 1) / 2);
-            var f2 = ((float)(heapF[pos]));
-            var f1 = ((float)(heapF[parentPos]));
-            if ((f2 < f1))
+            var childF = ((float)(heapF[pos]));
+            var parentF = ((float)(heapF[parentPos]));
+            if ((childF < parentF))
             {
                 heapF[pos] = heapF[parentPos];
                 heapF[parentPos] = val;
@@ -46,20 +46,20 @@ public class BinaryHeap : MonoBehaviour
         heapF.RemoveAt((heapF.length - 1));
         while ((pos < heapF.length))
         {
-            var smallerPos = ((pos * 2) + 1);
-            var rPos = ((pos * 2) + 2);
-            var swapPos = smallerPos;
+            var leftPos = ((pos * 2) + 1);
+            var rightPos = ((pos * 2) + 2);
+            var swapPos = leftPos;
             if ((swapPos < heapF.length))
             {
                 var thisF = ((float)(heapF[pos]));
-                var minF = ((float)(heapF[smallerPos]));
-                if ((rPos < heapF.length))
+                var minF = ((float)(heapF[leftPos]));
+                if ((rightPos < heapF.length))
                 {
-                    var _f = ((float)(heapF[rPos]));
-                    if ((minF >= _f))
+                    var rightF = ((float)(heapF[rightPos]));
+                    if ((minF >= rightF))
                     {
-                        minF = _f;
-                        swapPos = rPos;
+                        minF = rightF;
+                        swapPos = rightPos;
                     }
                 }
                 if (((swapPos < heapF.length)
@@ -85,9 +85,9 @@ public class BinaryHeap : MonoBehaviour
         while ((pos > 0))
         {
             var parentPos = ((pos - 1) / 2);
-            var f2 = ((float)(heapF[pos]));
-            var f1 = ((float)(heapF[parentPos]));
-            if ((f2 <= f1))
+            var childF = ((float)(heapF[pos]));
+            var parentF = ((float)(heapF[parentPos]));
+            if ((childF <= parentF))
             {
                 var tempf = ((float)(heapF[pos]));
                 heapF[pos] = heapF[parentPos];
@@ -110,20 +110,20 @@ public class BinaryHeap : MonoBehaviour
         heapF.RemoveAt((heapF.length - 1));
         while ((pos < heapF.length))
         {
-            var smallerPos = ((pos * 2) + 1);
-            var rPos = ((pos * 2) + 2);
-            var swapPos = smallerPos;
+            var leftPos = ((pos * 2) + 1);
+            var rightPos = ((pos * 2) + 2);
+            var swapPos = leftPos;
             if ((swapPos < heapF.length))
             {
                 var thisF = ((float)(heapF[pos]));
-                var minF = ((float)(heapF[smallerPos]));
-                if ((rPos < heapF.length))
+                var minF = ((float)(heapF[leftPos]));
+                if ((rightPos < heapF.length))
                 {
-                    var _f = ((float)(heapF[rPos]));
-                    if ((minF >= _f))
+                    var rightF = ((float)(heapF[rightPos]));
+                    if ((minF >= rightF))
                     {
-                        minF = _f;
-                        swapPos = rPos;
+                        minF = rightF;
+                        swapPos = rightPos;
                     }
                 }
                 if (((swapPos < heapF.length)
@@ -152,9 +152,9 @@ public class BinaryHeap : MonoBehaviour
         while ((pos > 0))
         {
             var parentPos = ((pos - 1) / 2);
-            var f2 = ((float)(heapF[pos]));
-            var f1 = ((float)(heapF[parentPos]));
-            if ((f2 <= f1))
+            var childF = ((float)(heapF[pos]));
+            var parentF = ((float)(heapF[parentPos]));
+            if ((childF <= parentF))
             {
                 var tempf = ((float)(heapF[pos]));
                 heapF[pos] = heapF[parentPos];
@@ -176,20 +176,20 @@ public class BinaryHeap : MonoBehaviour
         heapF.RemoveAt((heapF.length - 1));
         while ((pos < heapF.length))
         {
-            var smallerPos = ((pos * 2) + 1);
-            var rPos = ((pos * 2) + 2);
-            var swapPos = smallerPos;
+            var leftPos = ((pos * 2) + 1);
+            var rightPos = ((pos * 2) + 2);
+            var swapPos = leftPos;
             if ((swapPos < heapF.length))
             {
                 var thisF = ((float)(heapF[pos]));
-                var minF = ((float)(heapF[smallerPos]));
-                if ((rPos < heapF.length))
+                var minF = ((float)(heapF[leftPos]));
+                if ((rightPos < heapF.length))
                 {
-                    var _f = ((float)(heapF[rPos]));
-                    if ((minF >= _f))
+                    var rightF = ((float)(heapF[rightPos]));
+                    if ((minF >= rightF))
                     {
-                        minF = _f;
-                        swapPos = rPos;
+                        minF = rightF;
+                        swapPos = rightPos;
                     }
                 }
                 if (((swapPos < heapF.length)
