@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 /// <summary>
 /// The rectangle that the grid covers, from its start corner by its widths. In XY mode the Z pair

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Line is 0, so it is the default. Values are saved as integers.
 /// </summary>

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Unassigned is 0, so a fresh entry reads as neither Open nor Close.
 /// </summary>

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// XZ is 0, so it is the default for an unset field.
 /// </summary>

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// None is 0, so an unset field means no smoothing. MeanLOS is 3, which is LOS plus Mean.
 /// </summary>
