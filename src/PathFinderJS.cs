@@ -1,5 +1,4 @@
 using System.Collections;
-using Boo.Lang;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
@@ -39,24 +38,14 @@ public class PathFinderJS : MonoBehaviour
 		{
 			if (NodeGeneratorJS.GetGraphType() == _GraphType.Line || NodeGeneratorJS.GetGraphType() == _GraphType.Grid)
 			{
-				object item = queue[0];
-				if (!(item is QueueItem))
-				{
-					item = RuntimeServices.Coerce(item, typeof(QueueItem));
-				}
-				QueueItem queueItem = (QueueItem)item;
+				QueueItem queueItem = (QueueItem)queue[0];
 				GetPathQueue(queueItem.startNode, queueItem.endNode, queueItem.startPoint, queueItem.endPoint, queueItem.callBackFunc);
 				queue.RemoveAt(0);
 			}
 			else if (NodeGeneratorJS.GetGraphType() == _GraphType.AGrid)
 			{
-				object item2 = queue[0];
-				if (!(item2 is QueueItem))
-				{
-					item2 = RuntimeServices.Coerce(item2, typeof(QueueItem));
-				}
-				QueueItem queueItem2 = (QueueItem)item2;
-				GetPathQueue(queueItem2.startANode, queueItem2.endANode, queueItem2.startPoint, queueItem2.endPoint, queueItem2.callBackFunc);
+				QueueItem queueItem = (QueueItem)queue[0];
+				GetPathQueue(queueItem.startANode, queueItem.endANode, queueItem.startPoint, queueItem.endPoint, queueItem.callBackFunc);
 				queue.RemoveAt(0);
 			}
 		}
@@ -205,12 +194,7 @@ public class PathFinderJS : MonoBehaviour
 			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(surroundingNodes);
 			while (enumerator.MoveNext())
 			{
-				object current = enumerator.Current;
-				if (!(current is Node))
-				{
-					current = RuntimeServices.Coerce(current, typeof(Node));
-				}
-				node = (Node)current;
+				node = (Node)enumerator.Current;
 				if (node.walkable)
 				{
 					float distance = Vector3.Distance(node.pos, point);
@@ -223,7 +207,7 @@ public class PathFinderJS : MonoBehaviour
 					}
 				}
 			}
-			if (!RuntimeServices.EqualityOperator(result, null))
+			if (result != null)
 			{
 				return result;
 			}
@@ -418,7 +402,7 @@ public class PathFinderJS : MonoBehaviour
 			bool blocked = false;
 			for (int i = 0; i < steps; i++)
 			{
-				Vector3 point = p1 + (p2 - p1) * ((float)i * 1f / (float)steps);
+				Vector3 point = p1 + (p2 - p1) * (i * 1f / steps);
 				if (NodeGeneratorJS.GetGraphType() == _GraphType.Grid)
 				{
 					if (!IsWithinWalkableArea(point))
@@ -486,12 +470,7 @@ public class PathFinderJS : MonoBehaviour
 		nodes = (Array)startNodes;
 		for (int k = 0; k < nodes.length; k++)
 		{
-			object item = nodes[k];
-			if (!(item is Node))
-			{
-				item = RuntimeServices.Coerce(item, typeof(Node));
-			}
-			startNode = (Node)item;
+			startNode = (Node)nodes[k];
 			distance = Vector3.Distance(originPos, startNode.pos);
 			if (!(distance >= startDistance))
 			{
@@ -507,12 +486,7 @@ public class PathFinderJS : MonoBehaviour
 		nodes = (Array)endNodes;
 		for (int l = 0; l < nodes.length; l++)
 		{
-			object item2 = nodes[l];
-			if (!(item2 is Node))
-			{
-				item2 = RuntimeServices.Coerce(item2, typeof(Node));
-			}
-			endNode = (Node)item2;
+			endNode = (Node)nodes[l];
 			distance = Vector3.Distance(entryPos, endNode.pos);
 			if (!(distance >= endDistance))
 			{
@@ -530,12 +504,7 @@ public class PathFinderJS : MonoBehaviour
 		nodes = (Array)startNodesAgain;
 		for (int m = 0; m < nodes.length; m++)
 		{
-			object item3 = nodes[m];
-			if (!(item3 is Node))
-			{
-				item3 = RuntimeServices.Coerce(item3, typeof(Node));
-			}
-			startNode = (Node)item3;
+			startNode = (Node)nodes[m];
 			if (startNode.pos != entryPos)
 			{
 				distance = Vector3.Distance(exitPos, startNode.pos);
@@ -568,7 +537,7 @@ public class PathFinderJS : MonoBehaviour
 		int i = 0;
 		for (i = 0; i < source.neighboursList.Length; i++)
 		{
-			if (RuntimeServices.EqualityOperator(source.neighboursList[i], target))
+			if (source.neighboursList[i] == target)
 			{
 				targetIndex = i;
 				break;
@@ -579,12 +548,7 @@ public class PathFinderJS : MonoBehaviour
 		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(source.sortedNeighbourNodes[targetIndex]);
 		while (enumerator.MoveNext())
 		{
-			object current = enumerator.Current;
-			if (!(current is Node))
-			{
-				current = RuntimeServices.Coerce(current, typeof(Node));
-			}
-			node = (Node)current;
+			node = (Node)enumerator.Current;
 			distance = Vector3.Distance(pos, node.pos);
 			UnityRuntimeServices.Update(enumerator, node);
 			if (!(distance >= nearestDistance))
@@ -634,13 +598,13 @@ public class PathFinderJS : MonoBehaviour
 		}
 		else if (NodeGeneratorJS.GetGraphType() == _GraphType.Grid)
 		{
-			Node startNode2 = GetNearestNode(startPoint);
-			Node endNode2 = GetNearestNode(endPoint);
-			if (startNode2.section != endNode2.section)
+			Node startNode = GetNearestNode(startPoint);
+			Node endNode = GetNearestNode(endPoint);
+			if (startNode.section != endNode.section)
 			{
 				if (pathFinder.searchToNearestCluster)
 				{
-					endNode2 = GetNearestNodeToCluster(endNode2, startNode2.section);
+					endNode = GetNearestNodeToCluster(endNode, startNode.section);
 				}
 				else
 				{
@@ -651,11 +615,11 @@ public class PathFinderJS : MonoBehaviour
 			}
 			if (!pathFinder.searching && !(pathFinder.thisFrameSearchedTime >= 0.01f))
 			{
-				pathFinder.StartCoroutine(pathFinder.Search(startNode2, endNode2, startPoint, endPoint, callBack));
+				pathFinder.StartCoroutine(pathFinder.Search(startNode, endNode, startPoint, endPoint, callBack));
 			}
 			else
 			{
-				queue.Add(new QueueItem(startNode2, endNode2, startPoint, endPoint, callBack));
+				queue.Add(new QueueItem(startNode, endNode, startPoint, endPoint, callBack));
 			}
 		}
 		else if (NodeGeneratorJS.GetGraphType() == _GraphType.AGrid)
@@ -709,7 +673,7 @@ public class PathFinderJS : MonoBehaviour
 		BinaryHeap.ResetList();
 		ANode[] nodeGraphMacro = NodeGeneratorJS.GetNodeGraphA();
 		ANode currentANode = startANode;
-		while (!RuntimeServices.EqualityOperator(currentANode, endANode))
+		while (currentANode != endANode)
 		{
 			closeList.Add(currentANode);
 			currentANode.listState = _ListState.Close;
@@ -729,18 +693,13 @@ public class PathFinderJS : MonoBehaviour
 				pathFound = false;
 				break;
 			}
-			object first = openList[0];
-			if (!(first is ANode))
-			{
-				first = RuntimeServices.Coerce(first, typeof(ANode));
-			}
-			currentANode = (ANode)first;
+			currentANode = (ANode)openList[0];
 			openList[0] = openList[openList.Count - 1];
 			openList.RemoveAt(openList.Count - 1);
 			openList = BinaryHeap.RemoveFromListA(openList, 0);
 			searchCounter++;
 			loopCounter++;
-			if (RuntimeServices.EqualityOperator(currentANode, endANode))
+			if (currentANode == endANode)
 			{
 				break;
 			}
@@ -756,16 +715,16 @@ public class PathFinderJS : MonoBehaviour
 		if (pathFound)
 		{
 			path.Add(endPos);
-			if (!RuntimeServices.EqualityOperator(currentANode.parent, null))
+			if (currentANode.parent != null)
 				path.Add(GetNearestNodeFromNeighbourANode(endPos, currentANode, currentANode.parent).pos);
-			while (!RuntimeServices.EqualityOperator(currentANode.parent, null))
+			while (currentANode.parent != null)
 			{
 				int previousID = currentANode.ID;
 				currentANode = currentANode.parent;
-				if (!RuntimeServices.EqualityOperator(currentANode.parent, null))
+				if (currentANode.parent != null)
 				{
 					Vector3[] aNodePath = GetShortestPathWithinANode((Vector3)path[path.Count - 1], currentANode, previousID, currentANode.parent.ID);
-					if (!RuntimeServices.EqualityOperator(aNodePath, null))
+					if (aNodePath != null)
 					{
 						for (int j = 0; j < aNodePath.Length; j++)
 						{
@@ -829,7 +788,7 @@ public class PathFinderJS : MonoBehaviour
 		BinaryHeap.ResetList();
 		ANode[] nodeGraphMacro = NodeGeneratorJS.GetNodeGraphA();
 		Node currentNode = start;
-		while (!RuntimeServices.EqualityOperator(currentNode, end))
+		while (currentNode != end)
 		{
 			closeList.Add(currentNode);
 			currentNode.listState = _ListState.Close;
@@ -849,18 +808,13 @@ public class PathFinderJS : MonoBehaviour
 				pathFound = false;
 				break;
 			}
-			object first = openList[0];
-			if (!(first is Node))
-			{
-				first = RuntimeServices.Coerce(first, typeof(Node));
-			}
-			currentNode = (Node)first;
+			currentNode = (Node)openList[0];
 			openList[0] = openList[openList.Count - 1];
 			openList.RemoveAt(openList.Count - 1);
 			openList = BinaryHeap.RemoveFromList(openList, 0);
 			searchCounter++;
 			loopCounter++;
-			if (RuntimeServices.EqualityOperator(currentNode, end))
+			if (currentNode == end)
 			{
 				break;
 			}
@@ -875,7 +829,7 @@ public class PathFinderJS : MonoBehaviour
 		Array path = new Array();
 		if (pathFound)
 		{
-			while (!RuntimeServices.EqualityOperator(currentNode, null))
+			while (currentNode != null)
 			{
 				path.Add(currentNode.pos);
 				currentNode = currentNode.parent;
@@ -917,7 +871,7 @@ public class PathFinderJS : MonoBehaviour
 	public virtual Array InvertArray(Array p)
 	{
 		Array inverted = new Array();
-		for (int i = p.Count - 1; i >= 0; i += -1)
+		for (int i = p.Count - 1; i >= 0; i--)
 		{
 			inverted.Add(p[i]);
 		}
@@ -931,11 +885,10 @@ public class PathFinderJS : MonoBehaviour
 		{
 			return;
 		}
-		Node[] nodes = NodeGeneratorJS.GetNodeGraph();
-		for (int i = 0; i < nodes.Length; i++)
+		for (int i = 0; i < nodeGraph.Length; i++)
 		{
-			nodes[i].listState = _ListState.Unassigned;
-			nodes[i].parent = null;
+			nodeGraph[i].listState = _ListState.Unassigned;
+			nodeGraph[i].parent = null;
 		}
 	}
 
@@ -945,11 +898,10 @@ public class PathFinderJS : MonoBehaviour
 		{
 			return;
 		}
-		ANode[] nodes = nodeGraphMacro;
-		for (int i = 0; i < nodes.Length; i++)
+		for (int i = 0; i < nodeGraphMacro.Length; i++)
 		{
-			nodes[i].listState = _ListState.Unassigned;
-			nodes[i].parent = null;
+			nodeGraphMacro[i].listState = _ListState.Unassigned;
+			nodeGraphMacro[i].parent = null;
 		}
 	}
 
