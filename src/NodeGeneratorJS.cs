@@ -983,10 +983,10 @@ public class NodeGeneratorJS : MonoBehaviour
     /// </summary>
     public float GetSlope(Vector3 p1, Vector3 p2)
     {
-        float a = default(float);
-        float b = default(float);
-        float distance = default(float);
-        float s = default(float);
+        float a;
+        float b;
+        float distance;
+        float s;
         float t;
         if (gridOrientation == _Orientation.XZ)
         {

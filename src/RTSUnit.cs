@@ -20,7 +20,7 @@ public class RTSUnit : MonoBehaviour
         if (Input.GetMouseButtonDown(1))
         {
             var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            var hit = default(RaycastHit);
+            RaycastHit hit;
             if (Physics.Raycast(ray, out hit))
             {
                 SearchPath(hit.point + new Vector3(0, agentHeight/2, 0));
